@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Uses BackgroundMover unchanged.
+/// </summary>
+public class BGSlider : BackgroundMover
+{
+	
+}
