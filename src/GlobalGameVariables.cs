@@ -164,6 +164,8 @@ public static class GlobalGameVariables{
 				Level[1] = 3;
 			}else if(LevelName.Contains("Puzzle4")){
 				Level[1] = 4;
+			}else if(LevelName.Contains("Puzzle5")){
+				Level[1] = 5;
 			}
 		}
 
@@ -263,8 +265,8 @@ public static class GlobalGameVariables{
 				LevelName = "Act8_Puzzle3";
 			}else if(Level[1] == 4){
 				LevelName = "Act8_Puzzle4";
-			}else if(Level[1] == 3){
-				LevelName = "Act8_Puzzle3";
+			}else if(Level[1] == 5){
+				LevelName = "Act8_Puzzle5";
 			}
 		}
 

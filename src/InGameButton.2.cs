@@ -14,7 +14,7 @@ public partial class InGameButton : MonoBehaviour
 		{
 			// Main menu: crouch moves the selection down and up moves it up, for either player.
 			// Crouch is tested first, so if both are set in one frame only the down move happens.
-			if( MM.myMenuState == MainMenu.MenuState.MainMenu )
+			if( MM.myMenuState == MainMenu.MenuState.ShowMainMenu )
 			{	//-------------------------------------------------------------------------------
 				// 							MAIN MENU
 				//-------------------------------------------------------------------------------

@@ -172,23 +172,6 @@ public partial class InGameButton : MonoBehaviour {
             transform.localScale = Vector3.one * 5;
     }
 
-    public enum OptionsArrow
-    {
-        AA_L,
-        AA_R,
-        VSync_L,
-        VSync_R,
-        Resolution_L,
-        Resolution_R,
-        FrameLimit_L,
-        FrameLimit_R,
-        MusicVol_L,
-        MusicVol_R,
-        SFXVol_L,
-        SFXVol_R,
-        NotArrow
-    }
-
     private void initArrowTextures()
     {
         if (myArrow == OptionsArrow.AA_L || myArrow == OptionsArrow.VSync_L || myArrow == OptionsArrow.Resolution_L || myArrow == OptionsArrow.FrameLimit_L || myArrow == OptionsArrow.MusicVol_L || myArrow == OptionsArrow.SFXVol_L)
