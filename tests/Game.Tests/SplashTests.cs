@@ -6,7 +6,7 @@ public class SplashTests
 	[Fact]
 	public void SplashFadesThenLoadsMainMenu()
 	{
-		Host.Start("SplashScreen");
+		Fresh.Start("SplashScreen");
 		Renderer quad = GameObject.Find("Splash").GetComponent<Renderer>();
 
 		Host.Frames(30);
