@@ -51,17 +51,15 @@ namespace UnityEngine
 			return copy;
 		}
 
-		/// <summary>Deep copy of an object and its children; references into the copied tree point into the copy.</summary>
+		/// <summary>Deep copy of an object and its children at the scene root; references into the copied tree point into the copy.</summary>
 		static GameObject Clone(GameObject original, Transform parent)
 		{
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>();
 			GameObject root = CopyTree(original, map);
 			root.name = original.name + "(Clone)";
-			Transform op = original.transform.parent;
-			if (op != null)
-			{
-				root.transform.SetParentRaw(op);
-			}
+			// The copy has no parent: it starts where the original stands in the world.
+			root.transform.localPosition = original.transform.position;
+			root.transform.localRotation = original.transform.rotation;
 			foreach (KeyValuePair<Object, Object> pair in map)
 			{
 				if (pair.Value is Component && !(pair.Value is Transform))

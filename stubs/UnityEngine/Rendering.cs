@@ -40,7 +40,7 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		public bool enabled = true;
-		/// <summary>The material as the scene holds it, shared with copies until one is asked for its own.</summary>
+		/// <summary>The material as the scene holds it (or as assigned), shared until this renderer is asked for its own.</summary>
 		public Material sharedMaterial = new Material();
 		bool ownMaterial;
 
@@ -58,7 +58,7 @@ namespace UnityEngine
 			set
 			{
 				sharedMaterial = value;
-				ownMaterial = true;
+				ownMaterial = false;
 			}
 		}
 
