@@ -21,6 +21,8 @@ public static partial class Scenes
 	static void SplashScreen()
 	{
 		Build.Obj("Main Camera").AddComponent<Camera>();
+		// The game's first scene reads config.ini (in the folder the host runs from) once.
+		Build.Obj("Main Camera").AddComponent<RW_Config>();
 		Build.Quad("Splash").AddComponent<global::SplashScreen>();
 	}
 }

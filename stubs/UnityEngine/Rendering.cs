@@ -35,6 +35,7 @@ namespace UnityEngine
 		public void SetTexture(string name, Texture value) { properties[name] = value; }
 		public Texture GetTexture(string name) { object v; return properties.TryGetValue(name, out v) ? (Texture)v : null; }
 		public void SetTextureScale(string name, Vector2 value) { properties[name + "_Scale"] = value; }
+		public Vector2 GetTextureScale(string name) { object v; return properties.TryGetValue(name + "_Scale", out v) ? (Vector2)v : new Vector2(1, 1); }
 	}
 
 	public class Renderer : Component
@@ -72,11 +73,43 @@ namespace UnityEngine
 		public Vector3[] vertices = new Vector3[0];
 		public Vector2[] uv = new Vector2[0];
 		public Color[] colors = new Color[0];
+
+		internal Mesh Copy()
+		{
+			Mesh m = new Mesh();
+			m.name = name;
+			m.vertices = (Vector3[])vertices.Clone();
+			m.uv = (Vector2[])uv.Clone();
+			m.colors = (Color[])colors.Clone();
+			return m;
+		}
 	}
 
 	public class MeshFilter : Component
 	{
-		public Mesh mesh = new Mesh();
+		/// <summary>The mesh as the scene holds it, shared with copies until one is asked for its own.</summary>
+		internal Mesh sharedMesh = new Mesh();
+		bool ownMesh;
+
+		public Mesh mesh
+		{
+			get
+			{
+				if (!ownMesh && sharedMesh != null)
+				{
+					sharedMesh = sharedMesh.Copy();
+					ownMesh = true;
+				}
+				return sharedMesh;
+			}
+			set
+			{
+				sharedMesh = value;
+				ownMesh = true;
+			}
+		}
+
+		internal override void OnCloned() { ownMesh = false; }
 	}
 
 	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
