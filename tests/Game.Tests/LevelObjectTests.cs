@@ -532,7 +532,8 @@ public class LevelObjectTests
 			sun.gameObject.AddComponent<CloudController>();
 		});
 		Run(3);
-		Assert.NotEqual(3, cloud.localPosition.x);
+		// It eases slowly away from its start.
+		Assert.InRange(Math.Abs(cloud.localPosition.x - 3), 0.05f, 0.5f);
 		Assert.Equal(8, cloud.localPosition.y);
 		Assert.Null(sun.cookie);
 		Assert.Equal(0.75f, sun.shadowStrength);
