@@ -80,8 +80,6 @@ public class ScaleFromTex : MonoBehaviour
 
         }
 
-		// Forces cut scene 1,1 before the textures are chosen.
-		DeleteMe();
         cutSceneTexts();
     }
 
