@@ -47,6 +47,8 @@ public class InputTests
 	public void SavedSettingsComeBackInANewControllersAwake()
 	{
 		Controller();
+		string file = System.IO.Path.GetTempFileName();
+		PlayerPrefs.Load(file);
 		GlobalGameVariables.P1Jump = KeyCode.K;
 		InputController.useDefault = false;
 		GlobalGameVariables.volMusic = 4;
@@ -54,8 +56,10 @@ public class InputTests
 		GlobalGameVariables.SaveOptions();
 		GlobalGameVariables.SaveGame();
 
-		foreach (System.Type t in new[] { typeof(GlobalGameVariables), typeof(InputController) })
-			t.TypeInitializer.Invoke(null, null);
+		PlayerPrefs.Save();
+
+		Fresh.Game();
+		PlayerPrefs.Load(file);
 		Engine.Reset();
 		new GameObject("GameControllerObject").AddComponent<InputController>();
 		Assert.Equal(KeyCode.K, GlobalGameVariables.P1Jump);
