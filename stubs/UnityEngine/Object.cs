@@ -102,13 +102,15 @@ namespace UnityEngine
 			return copy;
 		}
 
+		/// <summary>An engine component's whole state; of a script, only what the engine serializes (its public fields).</summary>
 		static void CopyFields(Object from, Object to, Dictionary<Object, Object> map)
 		{
 			for (Type t = from.GetType(); t != typeof(Object); t = t.BaseType)
 			{
+				bool script = t.Assembly != typeof(Object).Assembly;
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.Name == "gameObjectRef" || f.Name == "lifecycle") continue;
+					if (f.Name == "gameObjectRef" || f.Name == "lifecycle" || (script && !f.IsPublic)) continue;
 					f.SetValue(to, MapValue(f.GetValue(from), map));
 				}
 			}

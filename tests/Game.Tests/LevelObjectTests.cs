@@ -428,7 +428,7 @@ public class LevelObjectTests
 			Obj("Replacer").AddComponent<ObjectReplacement>().newPos = new Vector3(0, 3, 0);
 		});
 		Host.Frames(1);
-		List<GameObject> blocks = Children(Build.Find("BaseObjects")).Where(g => g.name == "BaseBlock(Clone)").ToList();
+		List<GameObject> blocks = GameObject.FindGameObjectsWithTag("Untagged").Where(g => g.name == "BaseBlock(Clone)").ToList();
 		Assert.Equal(2, blocks.Count);
 		float[][] half = { new[] { 2.5f, 1.5f }, new[] { 3.5f, 1f } };
 		for (int i = 0; i < 2; i++)
