@@ -172,9 +172,13 @@ public class FrontEndTests
 		Taps(Right, Left);
 		Assert.Equal(4, QualitySettings.antiAliasing);
 
+		// Back saves at once and returns 0.2 s later.
+		MainMenu menu = Obj("MainMenuControllerObject").GetComponent<MainMenu>();
 		Taps(Up, Left, Throw);
-		Host.Frames(60);
-		Assert.Equal(MainMenu.MenuState.ShowMainMenu, Obj("MainMenuControllerObject").GetComponent<MainMenu>().myMenuState);
+		Host.Frames(10);
+		Assert.Equal(MainMenu.MenuState.ShowOptions, menu.myMenuState);
+		Host.Frames(5);
+		Assert.Equal(MainMenu.MenuState.ShowMainMenu, menu.myMenuState);
 		Assert.Equal(4, PlayerPrefs.GetInt("Anti-Aliasing"));
 		Assert.Equal(0, PlayerPrefs.GetInt("V-Sync"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Fullscreen"));
