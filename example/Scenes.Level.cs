@@ -44,6 +44,7 @@ public static partial class Scenes
 		cam.AddComponent<PlayerCamera>();
 		Build.Obj("Main Camera/GUI Camera").AddComponent<Camera>();
 		Hud("Main Camera/GUI Camera/InGameGUI/");
+		if (extraObjects != null) extraObjects();
 	}
 
 	/// <summary>Player 1 or 2: the controller object (tag Player, CharacterController, PlayerController) and its model.</summary>
@@ -100,6 +101,7 @@ public static partial class Scenes
 	/// <summary>A held weapon: what its controller takes (a sphere collider, a sound source) and its art.</summary>
 	static GameObject Weapon(GameObject g)
 	{
+		g.tag = "Projectile";
 		g.AddComponent<MeshRenderer>();
 		g.AddComponent<SphereCollider>().radius = 0.3f;
 		g.AddComponent<AudioSource>();
