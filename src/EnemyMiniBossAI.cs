@@ -31,7 +31,7 @@ public class EnemyMiniBossAI : EnemyFlierAI {
 		CC = GetComponent<CharacterController>();
 
 		P1C = GameObject.Find("Player1ControllerObject").GetComponent<PlayerController>();
-		P2C = GameObject.Find("Player1ControllerObject").GetComponent<PlayerController>();
+		P2C = GameObject.Find("Player2ControllerObject").GetComponent<PlayerController>();
 	}
 
 	public override void patrol() {

@@ -102,6 +102,7 @@ namespace UnityEngine
 			return copy;
 		}
 
+		/// <summary>A script's copy takes only its public (serialized) fields; its private ones keep their initial values, as in the engine.</summary>
 		static void CopyFields(Object from, Object to, Dictionary<Object, Object> map)
 		{
 			for (Type t = from.GetType(); t != typeof(Object); t = t.BaseType)
@@ -109,6 +110,7 @@ namespace UnityEngine
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					if (f.Name == "gameObjectRef" || f.Name == "lifecycle") continue;
+					if (!f.IsPublic && t.Assembly != typeof(Object).Assembly) continue;
 					f.SetValue(to, MapValue(f.GetValue(from), map));
 				}
 			}
