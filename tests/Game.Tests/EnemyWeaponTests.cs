@@ -115,6 +115,23 @@ public class EnemyWeaponTests
 	}
 
 	[Fact]
+	public void BoomerangDownsAMissileAndTurnsBack()
+	{
+		Level(() => Scenes.Turret(new Vector3(9, 1.2f, 0), false));
+		Host.Frames(1);
+		P(1).numOfBoomerangs = 1;
+		Fresh.Tap(KeyCode.LeftControl);
+		Assert.True(Until(() => Find("boomerangObject(Clone)") != null, 2));
+		BoomerangController b = Find("boomerangObject(Clone)").GetComponent<BoomerangController>();
+		MissileController m = Find("missile(Clone)").GetComponent<MissileController>();
+		Assert.True(Until(() => m == null, 1));
+		Assert.True(b.thrownLeft);
+		Assert.True(Time.time < 2);
+		Assert.NotNull(Find("Particles Sparks(Clone)"));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void HammerArcsBreaksWhatItHitsAndBounces()
 	{
 		GameObject crate = null, block = null;
@@ -315,6 +332,81 @@ public class EnemyWeaponTests
 		Assert.True(rocket.transform.Find("particle explosion").gameObject.activeSelf);
 		Assert.True(Until(() => P(2).myState == KO, 1));
 		Assert.NotEqual(KO, P(1).myState);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void KOBoxKnocksOutPlayersAndEnemiesButNotAWinner()
+	{
+		KOBox pit = null, trap = null;
+		EnemyAI e = null;
+		Level(() =>
+		{
+			pit = Scenes.Box<KOBox>("Pit", new Vector3(2.5f, 1, 0), new Vector3(1, 2, 1));
+			trap = Scenes.Box<KOBox>("Trap", new Vector3(7, 1, 0), new Vector3(1, 2, 1));
+			e = Scenes.Enemy(new Vector3(9, 1, 0));
+			e.moveRight = false;
+			e.moveLeft = true;
+		});
+		Assert.True(Until(() => e == null, 3));
+		Assert.True(trap.somethingIsKOed);
+		Assert.False(pit.somethingIsKOed);
+		Assert.True(Hold(KeyCode.D, () => P(1).myState == KO, 2));
+		Assert.True(P(1).transform.position.x > 1);
+		P(2).playerCompletedLevel = true;
+		trap.transform.position = P(2).transform.position;
+		Run(0.2f);
+		Assert.NotEqual(KO, P(2).myState);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void SpikeStabsOnItsBeatAndKnocksOut()
+	{
+		SpikeStab s = null;
+		Level(() => s = Scenes.Spike(new Vector3(0.3f, -0.6f, 0), 1, 0.5f));
+		Run(0.4f);
+		Assert.Equal(-0.6f, s.transform.position.y, 3);
+		Assert.NotEqual(KO, P(1).myState);
+		Assert.True(Until(() => P(1).myState == KO, 0.5f));
+		Assert.True(s.audio.isPlaying);
+		Assert.True(Until(() => Math.Abs(s.transform.position.y - 0.4f) < 1e-4f, 0.5f));
+		// It draws back at a tenth of its speed, then waits a second before the next stab.
+		Run(1);
+		Assert.Equal(-0.1f, s.transform.position.y, 1);
+		Assert.True(Until(() => Math.Abs(s.transform.position.y + 0.6f) < 1e-4f, 1.5f));
+		Run(0.9f);
+		Assert.Equal(-0.6f, s.transform.position.y, 3);
+		Run(0.2f);
+		Assert.True(s.transform.position.y > -0.6f);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void BombsAndMinesKnockOutOrTakeAShield()
+	{
+		BombController first = null, second = null;
+		MineController mine = null;
+		Level(() =>
+		{
+			first = Scenes.Bomb(new Vector3(-1.5f, 3, 0), -4, -5);
+			second = Scenes.Bomb(new Vector3(-1.5f, 6, 0), -4, -5);
+			mine = Scenes.Box<MineController>("Mine", new Vector3(1.8f, 1, 0), new Vector3(0.5f, 0.5f, 0.5f));
+			mine.lifeSpan = 30;
+		});
+		Host.Frames(1);
+		P(2).numOfShields = 1;
+		Assert.True(Until(() => first == null, 1));
+		Assert.Equal(0, P(2).numOfShields);
+		Assert.NotEqual(KO, P(2).myState);
+		Assert.True(Until(() => P(2).myState == KO, 1));
+		// A bomb that knocks out falls on, until it passes its threshold.
+		Assert.True(second != null);
+		Assert.True(Until(() => second == null, 3));
+		Assert.Equal(1.8f, mine.transform.position.x, 3);
+		Assert.True(Hold(KeyCode.D, () => P(1).myState == KO, 2));
+		Host.Frames(1);
+		Assert.True(mine == null);
 		Assert.Empty(Engine.errors);
 	}
 }
