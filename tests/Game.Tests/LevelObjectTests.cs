@@ -420,9 +420,7 @@ public class LevelObjectTests
 		Mesh baseMesh = null;
 		Level("Act1_Puzzle1", () =>
 		{
-			GameObject baseBlock = Obj("BaseObjects/BaseBlock");
-			baseBlock.tag = "Environment";
-			baseMesh = baseBlock.AddComponent<MeshFilter>().mesh;
+			baseMesh = Obj("BaseObjects/BaseBlock").AddComponent<MeshFilter>().mesh;
 			baseMesh.vertices = new[] { new Vector3(0.5f, 0, 0.5f), new Vector3(-0.5f, 0, -0.5f) };
 			baseMesh.colors = new[] { new Color(1, 1, 0), new Color(0, 0, 0) };
 			Obj("Platforms/Row/SolidPlatformModel").transform.localScale = new Vector3(4, 2, 1);
@@ -430,7 +428,7 @@ public class LevelObjectTests
 			Obj("Replacer").AddComponent<ObjectReplacement>().newPos = new Vector3(0, 3, 0);
 		});
 		Host.Frames(1);
-		List<GameObject> blocks = GameObject.FindGameObjectsWithTag("Environment").Where(g => g.name == "BaseBlock(Clone)").ToList();
+		List<GameObject> blocks = GameObject.FindGameObjectsWithTag("Untagged").Where(g => g.name == "BaseBlock(Clone)").ToList();
 		Assert.Equal(2, blocks.Count);
 		float[][] half = { new[] { 2.5f, 1.5f }, new[] { 3.5f, 1f } };
 		for (int i = 0; i < 2; i++)
