@@ -12,6 +12,8 @@ public static partial class Scenes
 		GameObject gc = Build.Obj("GameControllerObject");
 		gc.AddComponent<InputController>();
 		gc.AddComponent<GameSettings>();
+		gc.AddComponent<ComponentController>();
+		Build.Quad("Fog/FogPlane");
 		InGameGUIAssets(gc.AddComponent<InGameGUI>());
 
 		Build.Obj("Floor", new Vector3(10, -0.5f, 0)).AddComponent<BoxCollider>().size = new Vector3(60, 1, 4);
