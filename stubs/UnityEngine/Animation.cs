@@ -1,10 +1,10 @@
-// Stand-in for the Unity engine: animation. Nothing moves; each state keeps its time, weight, speed, layer
-// and wrap mode, and a clip's events are sent as messages when the playing state passes their time.
+// Stand-in for the Unity engine: animation. Nothing moves; each state keeps its time, speed, layer and
+// wrap mode, and a clip's events are sent as messages when the playing state passes their time.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+	public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 
 	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
 
@@ -25,9 +25,7 @@ namespace UnityEngine
 	public sealed class AnimationState
 	{
 		internal AnimationClip clip;
-		public string name;
 		public bool enabled;
-		public float weight;
 		public float time;
 		public float speed = 1f;
 		public int layer;
@@ -58,20 +56,7 @@ namespace UnityEngine
 		{
 			AnimationState s = new AnimationState();
 			s.clip = clip;
-			s.name = newName;
 			states[newName] = s;
-		}
-
-		public bool isPlaying
-		{
-			get
-			{
-				foreach (AnimationState s in states.Values)
-				{
-					if (s.enabled) return true;
-				}
-				return false;
-			}
 		}
 
 		public bool IsPlaying(string name) { AnimationState s = this[name]; return s != null && s.enabled; }
@@ -85,11 +70,10 @@ namespace UnityEngine
 			if (s == null) return false;
 			foreach (AnimationState o in states.Values)
 			{
-				if (o != s && (mode == PlayMode.StopAll || o.layer == s.layer)) { o.enabled = false; o.time = 0; o.weight = 0; }
+				if (o != s && (mode == PlayMode.StopAll || o.layer == s.layer)) { o.enabled = false; o.time = 0; }
 			}
 			if (!s.enabled) s.time = 0;
 			s.enabled = true;
-			s.weight = 1f;
 			return true;
 		}
 
@@ -102,7 +86,6 @@ namespace UnityEngine
 			if (s == null) return;
 			if (!s.enabled) s.time = 0;
 			s.enabled = targetWeight > 0;
-			s.weight = targetWeight;
 		}
 
 		public void Stop()
@@ -143,7 +126,7 @@ namespace UnityEngine
 				{
 					if (s.wrapMode == WrapMode.Loop || s.wrapMode == WrapMode.PingPong) s.time = ((s.time % len) + len) % len;
 					else if (s.wrapMode == WrapMode.ClampForever) s.time = s.time < 0 ? 0 : len;
-					else { s.enabled = false; s.time = 0; s.weight = 0; }
+					else { s.enabled = false; s.time = 0; }
 				}
 			}
 		}

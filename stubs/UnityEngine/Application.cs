@@ -26,7 +26,7 @@ namespace UnityEngine
 			Mode(1600, 900), Mode(1680, 1050), Mode(1920, 1080)
 		};
 
-		static Resolution Mode(int w, int h) { Resolution r = new Resolution(); r.width = w; r.height = h; r.refreshRate = 60; return r; }
+		static Resolution Mode(int w, int h) { Resolution r = new Resolution(); r.width = w; r.height = h; return r; }
 
 		static Resolution current = Mode(1920, 1080);
 
@@ -77,8 +77,6 @@ namespace UnityEngine
 			File.WriteAllLines(path, lines);
 		}
 
-		public static void DeleteAll() { values.Clear(); }
-
 		public static int GetInt(string key, int defaultValue)
 		{
 			string v;
@@ -104,7 +102,6 @@ namespace UnityEngine
 		public static void Log(object message) { Console.WriteLine(message); }
 		public static void LogError(object message) { Console.WriteLine(message); }
 		public static void DrawRay(Vector3 start, Vector3 dir) { }
-		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
 	}
 
 	public static class Gizmos

@@ -24,6 +24,5 @@ namespace UnityEngine
 
 		/// <summary>A one-shot sound does not change what the source itself plays.</summary>
 		public void PlayOneShot(AudioClip clip) { }
-		public void PlayOneShot(AudioClip clip, float volumeScale) { }
 	}
 }

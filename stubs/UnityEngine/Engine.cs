@@ -13,7 +13,6 @@ namespace UnityEngine
 		/// <summary>Every exception a script threw; the engine logs it and goes on, as Unity does.</summary>
 		public static readonly List<Exception> errors = new List<Exception>();
 		public static bool quitRequested;
-		public static int frameCount;
 
 		static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
@@ -37,20 +36,16 @@ namespace UnityEngine
 			pendingLevel = null;
 			hovered = lastHovered = null;
 			quitRequested = false;
-			frameCount = 0;
 			Time.Reset();
 			Input.Reset();
 			Application.loadedLevelName = "";
 		}
 
-		/// <summary>Loads the scene at once: the current objects go (unless kept) and the builder makes the new ones.</summary>
+		/// <summary>Loads the scene at once: the current objects go and the builder makes the new ones.</summary>
 		public static void LoadLevel(string name)
 		{
 			pendingLevel = null;
-			foreach (GameObject g in objects.ToArray())
-			{
-				if (!g.transform.root.gameObject.keepOnLoad) DestroyNow(g);
-			}
+			foreach (GameObject g in objects.ToArray()) DestroyNow(g);
 			touching.Clear();
 			hovered = lastHovered = null;
 			Application.loadedLevelName = name;
@@ -168,7 +163,6 @@ namespace UnityEngine
 		/// <summary>Runs one frame of the player loop.</summary>
 		public static void Frame()
 		{
-			frameCount++;
 			Time.Advance();
 			Input.NextFrame();
 			MonoBehaviour[] now = scripts.ToArray();

@@ -7,7 +7,6 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool keepOnLoad;
 		public string tag = "Untagged";
 		public int layer;
 		public bool activeSelf { get; internal set; }

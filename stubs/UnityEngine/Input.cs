@@ -39,8 +39,6 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return current.Contains(key) && !previous.Contains(key); }
 		public static bool GetKeyUp(KeyCode key) { return !current.Contains(key) && previous.Contains(key); }
 
-		public static bool anyKey { get { return current.Count > 0; } }
-
 		public static bool anyKeyDown
 		{
 			get
@@ -53,8 +51,6 @@ namespace UnityEngine
 			}
 		}
 
-		public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
 		public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
-		public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
 	}
 }

@@ -17,8 +17,6 @@ namespace UnityEngine
 			set { objectName = value; }
 		}
 
-		public static implicit operator bool(Object o) { return o != null; }
-
 		/// <summary>A destroyed object compares equal to null, as in the engine.</summary>
 		public static bool operator ==(Object a, Object b)
 		{
@@ -31,7 +29,6 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public override bool Equals(object o) { return o is Object && this == (Object)o; }
 		public override int GetHashCode() { return base.GetHashCode(); }
-		public override string ToString() { return name; }
 
 		public static Object Instantiate(Object original)
 		{
@@ -146,12 +143,6 @@ namespace UnityEngine
 		{
 			if (o == null) return;
 			Engine.DestroyNow(o);
-		}
-
-		public static void DontDestroyOnLoad(Object o)
-		{
-			GameObject g = o is GameObject ? (GameObject)o : ((Component)o).gameObject;
-			g.transform.root.gameObject.keepOnLoad = true;
 		}
 	}
 

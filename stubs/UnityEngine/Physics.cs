@@ -173,8 +173,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public Vector3 point;
-		public float distance;
 		public Transform transform { get { return collider == null ? null : collider.transform; } }
 	}
 
@@ -205,8 +203,6 @@ namespace UnityEngine
 					{
 						best = t;
 						hit.collider = col;
-						hit.distance = t;
-						hit.point = origin + dir * t;
 					}
 				}
 			}

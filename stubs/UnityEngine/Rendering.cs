@@ -112,7 +112,7 @@ namespace UnityEngine
 		internal override void OnCloned() { ownMesh = false; }
 	}
 
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+	public enum TextAnchor { UpperRight = 2 }
 
 	public class TextMesh : Component
 	{
