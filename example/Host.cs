@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 
@@ -62,7 +63,7 @@ public static class Host
 	}
 
 	/// <summary>Carries out one input command; false ends the run.</summary>
-	static bool Command(string command, string arg)
+	public static bool Command(string command, string arg)
 	{
 		switch (command)
 		{
@@ -73,10 +74,22 @@ public static class Host
 			case "mouse": Mouse(arg); break;
 			case "click": Input.SetKey(KeyCode.Mouse0, true); Frames(1); Input.SetKey(KeyCode.Mouse0, false); Frames(1); break;
 			case "look": Look(arg); break;
+			case "add": Add(arg); break;
 			case "quit": return false;
 			default: throw new ArgumentException("unknown command " + command);
 		}
 		return true;
+	}
+
+	/// <summary>add KIND X Y [WORD]: places an object of that kind into the running level (see Scenes.Add).</summary>
+	static void Add(string arg)
+	{
+		string[] a = arg.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+		float x = 0, y = 0;
+		if (a.Length < 3 || a.Length > 4 || !float.TryParse(a[1], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
+			|| !float.TryParse(a[2], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
+			throw new ArgumentException("add KIND X Y [WORD]");
+		Scenes.Add(a[0], new Vector3(x, y, 0), a.Length > 3 ? a[3] : "");
 	}
 
 	static KeyCode Key(string name) { return (KeyCode)Enum.Parse(typeof(KeyCode), name, true); }
@@ -97,6 +110,8 @@ public static class Host
 		if (g.GetComponent<Renderer>() != null && g.GetComponent<Renderer>().sharedMaterial.mainTexture != null)
 			text += " texture " + g.GetComponent<Renderer>().sharedMaterial.mainTexture.name;
 		if (g.GetComponent<TextMesh>() != null) text += " text \"" + g.GetComponent<TextMesh>().text.Replace("\n", "\\n") + "\"";
+		PlayerController pc = g.GetComponent<PlayerController>();
+		if (pc != null) text += " state " + pc.myState;
 		Console.WriteLine(text);
 	}
 }

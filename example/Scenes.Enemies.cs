@@ -1,15 +1,11 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// What a level may hold besides its floor and players: enemies, hazards and pickups, each with the children, clips
-/// and values its scripts look up. The Act builder adds extraObjects at its end, so their Awakes wait for the scene.
+/// and values its scripts look up.
 /// </summary>
 public static partial class Scenes
 {
-	/// <summary>More objects for the Act level being built (enemies, hazards, pickups); none in the plain levels.</summary>
-	public static Action extraObjects;
-
 	static GameObject Root(string name, Vector3 position)
 	{
 		GameObject g = new GameObject(name);

@@ -46,7 +46,6 @@ public static partial class Scenes
 		cam.AddComponent<PlayerCamera>();
 		Build.Obj("Main Camera/GUI Camera").AddComponent<Camera>();
 		Hud("Main Camera/GUI Camera/InGameGUI/");
-		if (extraObjects != null) extraObjects();
 	}
 
 	/// <summary>Player 1 or 2: the controller object (tag Player, CharacterController, PlayerController) and its model.</summary>

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: the player loop that a real engine runs. It keeps the scene's objects,
-// loads scenes through the builders the host registers, and runs each frame: Start, FixedUpdate, triggers,
-// mouse messages, Update, coroutines, animation, LateUpdate, then the destroys and a pending level load.
+// loads scenes through the builders the host registers (or places the host's objects into the running one),
+// and runs each frame: Start, FixedUpdate, triggers, mouse messages, Update, coroutines, animation,
+// LateUpdate, then the destroys and a pending level load.
 using System;
 using System.Collections.Generic;
 
@@ -19,7 +20,7 @@ namespace UnityEngine
 		static readonly List<KeyValuePair<Object, float>> pendingDestroys = new List<KeyValuePair<Object, float>>();
 		static readonly HashSet<long> touching = new HashSet<long>();
 		static string pendingLevel;
-		static bool loading;
+		static bool loading, placed;
 		static GameObject hovered, lastHovered;
 
 		internal static IEnumerable<GameObject> Objects() { return objects.ToArray(); }
@@ -34,6 +35,7 @@ namespace UnityEngine
 			touching.Clear();
 			errors.Clear();
 			pendingLevel = null;
+			placed = false;
 			hovered = lastHovered = null;
 			quitRequested = false;
 			Time.Reset();
@@ -59,6 +61,24 @@ namespace UnityEngine
 				loading = false;
 			}
 			foreach (MonoBehaviour s in scripts.ToArray()) AwakeIfReady(s);
+		}
+
+		/// <summary>
+		/// Builds objects into the running scene as a scene load would: their Awakes wait for the next frame, so that
+		/// objects placed together find each other.
+		/// </summary>
+		public static void Place(Action build)
+		{
+			loading = true;
+			try
+			{
+				build();
+			}
+			finally
+			{
+				loading = false;
+			}
+			placed = true;
 		}
 
 		internal static void RequestLevel(string name) { pendingLevel = name; }
@@ -165,6 +185,11 @@ namespace UnityEngine
 		{
 			Time.Advance();
 			Input.NextFrame();
+			if (placed)
+			{
+				placed = false;
+				foreach (MonoBehaviour s in scripts.ToArray()) AwakeIfReady(s);
+			}
 			MonoBehaviour[] now = scripts.ToArray();
 			foreach (MonoBehaviour s in now)
 			{

@@ -8,12 +8,11 @@ public class EnemyWeaponTests
 {
 	const PlayerController.PlayerState KO = PlayerController.PlayerState.KO;
 
-	/// <summary>A fresh game started in the level, whose scene also holds the given objects.</summary>
+	/// <summary>A fresh game started in the level, with the given objects placed in it as the host's add command does.</summary>
 	static void Level(Action objects, string scene = "Act1_Puzzle1")
 	{
-		Scenes.extraObjects = objects;
-		try { Fresh.Start(scene); }
-		finally { Scenes.extraObjects = null; }
+		Fresh.Start(scene);
+		Engine.Place(objects);
 		UnityEngine.Random.InitState(1);
 	}
 
@@ -72,8 +71,8 @@ public class EnemyWeaponTests
 		Level(() =>
 		{
 			e = Scenes.Enemy(new Vector3(7, 1, 0));
-			Scenes.Box<NodeFlag>("Node Left", new Vector3(10, 1, 0), new Vector3(0.5f, 2, 1)).goLeft = true;
-			Scenes.Box<NodeFlag>("Node Jump", new Vector3(4, 1, 0), new Vector3(0.5f, 2, 1)).enemyJump = true;
+			Scenes.Node(new Vector3(10, 1, 0), "left");
+			Scenes.Node(new Vector3(4, 1, 0), "jump");
 		});
 		Assert.True(Until(() => e.moveLeft, 4));
 		Assert.False(e.moveRight);
@@ -137,18 +136,9 @@ public class EnemyWeaponTests
 		GameObject crate = null, block = null;
 		Level(() =>
 		{
-			crate = new GameObject("Crate");
-			crate.transform.position = new Vector3(2, 2, 0);
-			Scenes.Box<DestructableObject>("Hit Box", Vector3.zero, new Vector3(0.5f, 2, 1)).transform.parent = crate.transform;
-			crate.transform.Find("Hit Box").localPosition = Vector3.zero;
-			block = new GameObject("Block");
-			block.tag = "Breakable";
-			block.transform.position = new Vector3(3.5f, 3, 0);
-			block.AddComponent<BoxCollider>().size = new Vector3(1, 6, 1);
-			block.AddComponent<MeshRenderer>();
-			block.AddComponent<AudioSource>();
-			new GameObject("fragments").transform.parent = block.transform;
-			block.AddComponent<DestructableBlock>();
+			crate = Scenes.Crate(new Vector3(2, 2, 0)).transform.parent.gameObject;
+			block = Scenes.Block(new Vector3(3.5f, 3, 0)).gameObject;
+			block.GetComponent<BoxCollider>().size = new Vector3(1, 6, 1);
 		});
 		Host.Frames(1);
 		P(1).numOfHammers = 1;
@@ -160,7 +150,7 @@ public class EnemyWeaponTests
 		Assert.True(h.transform.position.y > y0 + 0.5f);
 		Assert.True(Until(() => h.thrownLeft, 1));
 		Assert.False(block.collider.enabled);
-		Assert.True(block.transform.Find("fragments").gameObject.activeSelf);
+		Assert.True(block.transform.Find("Fragments").gameObject.activeSelf);
 		Assert.Equal(0, P(1).numOfHammers);
 		Assert.Empty(Engine.errors);
 	}
@@ -241,8 +231,7 @@ public class EnemyWeaponTests
 		Level(() =>
 		{
 			f = Scenes.Flier(new Vector3(8, 4, 0));
-			NodeFlag n = Scenes.Box<NodeFlag>("Node", new Vector3(10, 4, 0), new Vector3(0.5f, 2, 1));
-			n.goLeft = n.spawnEnemy = true;
+			Scenes.Node(new Vector3(10, 4, 0), "spawn").goLeft = true;
 		});
 		Host.Frames(1);
 		Assert.False(f.transform.Find("Spawn Objects").gameObject.activeSelf);
@@ -391,8 +380,7 @@ public class EnemyWeaponTests
 		{
 			first = Scenes.Bomb(new Vector3(-1.5f, 3, 0), -4, -5);
 			second = Scenes.Bomb(new Vector3(-1.5f, 6, 0), -4, -5);
-			mine = Scenes.Box<MineController>("Mine", new Vector3(1.8f, 1, 0), new Vector3(0.5f, 0.5f, 0.5f));
-			mine.lifeSpan = 30;
+			mine = Scenes.Mine(new Vector3(1.8f, 1, 0));
 		});
 		Host.Frames(1);
 		P(2).numOfShields = 1;

@@ -48,34 +48,6 @@ public class LevelObjectTests
 
 	// ---- J24 level objects
 
-	static DoorExit Gate(string path)
-	{
-		GameObject gate = Obj(path, 20);
-		Build.Anim(gate, "OpenGate");
-		gate.AddComponent<AudioSource>();
-		gate.AddComponent<BoxCollider>();
-		foreach (string light in new[] { "Light Bottom", "Light Top" })
-		{
-			GameObject l = Obj(path + "/" + light);
-			l.AddComponent<MeshRenderer>();
-			l.AddComponent<DoorLight>();
-		}
-		DoorExit de = gate.AddComponent<DoorExit>();
-		de.sfxOpen = Build.Clip("open");
-		return de;
-	}
-
-	static DoorSwitch Switch(string path, float x)
-	{
-		GameObject s = Obj(path, x);
-		Build.Anim(s, "Open");
-		s.AddComponent<AudioSource>();
-		s.AddComponent<BoxCollider>().isTrigger = true;
-		Obj(path + "/NodeParticle/Particles Door Switch Locked").AddComponent<ParticleSystem>();
-		Obj(path + "/NodeParticle/Particles Door Switch Opened");
-		return s.AddComponent<DoorSwitch>();
-	}
-
 	static GameObject Opened(DoorSwitch s) { return s.transform.Find("NodeParticle/Particles Door Switch Opened").gameObject; }
 
 	static Color Tint(DoorExit de, string light) { return de.transform.Find(light).renderer.material.GetColor("_TintColor"); }
@@ -88,9 +60,9 @@ public class LevelObjectTests
 		CharacterController p = null;
 		Level("Act1_Puzzle1", () =>
 		{
-			gate = Gate("Puzzle/DoorExit/Gate");
-			s1 = Switch("Puzzle/Switch 1", 0);
-			s2 = Switch("Puzzle/Switch 2", 10);
+			gate = Scenes.Gate(new Vector3(20, 0, 0));
+			s1 = Scenes.Switch(Vector3.zero);
+			s2 = Scenes.Switch(new Vector3(10, 0, 0));
 			p = Player(-5, 0);
 		});
 		Color red = new Color(1, 0.05f, 0, 1), green = new Color(0.1f, 1, 0.2f, 1);
@@ -122,14 +94,45 @@ public class LevelObjectTests
 	}
 
 	[Fact]
+	public void AddedGateHoldsPlayersBackUntilTheSwitchesAddedWithItAreOn()
+	{
+		Fresh.Start("Act1_Puzzle1");
+		// Placed before the next frame, the switches count for the gate before it first checks, and each teleporter
+		// end finds the other when it wakes.
+		foreach (string a in new[] { "gate 3 1", "switch 1 0.5", "switch -3 0.5", "teleporter 20 1 positive", "teleporter 30 1 negative" })
+			Host.Command("add", a);
+		Transform p1 = GameObject.Find("Player1ControllerObject").transform;
+		Input.SetKey(KeyCode.D, true);
+		Run(1);
+		Assert.InRange(p1.position.x, 1.9f, 2.05f);
+		Input.SetKey(KeyCode.LeftArrow, true);
+		Run(0.5f);
+		Input.SetKey(KeyCode.LeftArrow, false);
+		Run(1);
+		Assert.True(p1.position.x > 2.5f);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void AddRefusesAnUnknownKindWordOrPlaceAndPlacesNothing()
+	{
+		Fresh.Start("Act1_Puzzle1");
+		foreach (string a in new[] { "dragon 1 1", "enemy 1 1 up", "enemy one 1", "enemy 1" })
+			Assert.Throws<ArgumentException>(() => Host.Command("add", a));
+		Host.Frames(1);
+		Assert.Null(GameObject.Find("Enemy"));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void Act4Puzzle2SwitchFindsItsGateUnderForegroundTop()
 	{
 		DoorExit gate = null;
 		CharacterController p = null;
 		Level("Act4_Puzzle2", () =>
 		{
-			gate = Gate("Foreground Top/DoorExit/Gate");
-			Switch("Puzzle/Switch", 0);
+			gate = Scenes.Gate(new Vector3(20, 0, 0));
+			Scenes.Switch(Vector3.zero);
 			p = Player(-5, 0);
 		});
 		Host.Frames(1);
@@ -146,13 +149,8 @@ public class LevelObjectTests
 		GameObject rock = null;
 		Level("Act1_Puzzle1", () =>
 		{
-			foreach (string n in new[] { "Positive", "Negative" })
-			{
-				GameObject t = Obj("Teleporters/Teleporter " + n, n == "Positive" ? 10 : -10);
-				t.AddComponent<BoxCollider>();
-				t.AddComponent<MeshRenderer>();
-				t.AddComponent<Teleporter>();
-			}
+			Scenes.TeleporterEnd(new Vector3(10, 0, 0), true);
+			Scenes.TeleporterEnd(new Vector3(-10, 0, 0), false);
 			p = Player(10, 1);
 			e = Player(-10, -1, "Enemy");
 			rock = Obj("Rock", 10);
@@ -173,15 +171,11 @@ public class LevelObjectTests
 		CharacterController p = null;
 		Level("Act1_Puzzle1", () =>
 		{
-			GameObject g = Obj("Platform");
-			g.transform.localScale = new Vector3(4, 1, 1);
-			mp = g.AddComponent<MovingPlatforms>();
+			mp = Scenes.Platform(Vector3.zero, false);
 			mp.maxPosX = 3;
-			mp.moveRight = mp.onlyMoveOnY = true;
 			p = Player(1, 1.4f);
 			// A lift that waits half a second, rises and halts at its first bound.
-			lift = Obj("Lift", 50).AddComponent<MovingPlatforms>();
-			lift.moveUp = lift.onlyMoveOnX = true;
+			lift = Scenes.Platform(new Vector3(50, 0, 0), true);
 			lift.maxPosY = 1;
 			lift.moveDelayTime = 0.5f;
 			lift.pingPong = false;
@@ -208,15 +202,7 @@ public class LevelObjectTests
 	public void SimpleMoveWaitsThenStopsPastItsTarget()
 	{
 		SimpleMove sm = null;
-		Level("Act1_Puzzle1", () =>
-		{
-			Obj("Gate Block/GateSwitch");
-			sm = Obj("Gate Block").AddComponent<SimpleMove>();
-			sm.canMove = true;
-			sm.moveX = -3;
-			sm.targetPos = new Vector3(-2, 0, 0);
-			sm.moveStartDelayTime = 0.5f;
-		});
+		Level("Act1_Puzzle1", () => sm = Scenes.GateBlock(Vector3.zero));
 		Run(0.45f);
 		Assert.Equal(0, sm.transform.position.x);
 		Assert.Equal(Vector3.down, sm.transform.Find("GateSwitch").rotation * Vector3.right);
@@ -228,21 +214,6 @@ public class LevelObjectTests
 		Assert.Empty(Engine.errors);
 	}
 
-	static DestructionTimer Drop(string name, float x, bool triggerFall, bool disable)
-	{
-		GameObject g = Obj(name, x);
-		g.transform.localScale = new Vector3(4, 1, 1);
-		g.AddComponent<BoxCollider>();
-		BoxCollider top = g.AddComponent<BoxCollider>();
-		top.isTrigger = true;
-		top.center = new Vector3(0, 0.6f, 0);
-		top.size = new Vector3(1, 0.4f, 1);
-		DestructionTimer dt = g.AddComponent<DestructionTimer>();
-		dt.triggerFall = triggerFall;
-		dt.disable = disable;
-		return dt;
-	}
-
 	[Fact]
 	public void FallingBlockWaitsForAGroundedPlayer()
 	{
@@ -250,9 +221,9 @@ public class LevelObjectTests
 		CharacterController p = null;
 		Level("Act1_Puzzle1", () =>
 		{
-			landed = Drop("Landed", 0, true, false);
-			jumped = Drop("Jumped", 10, true, false);
-			timed = Drop("Timed", 20, false, true);
+			landed = Scenes.FallingBlock(Vector3.zero, true, false);
+			jumped = Scenes.FallingBlock(new Vector3(10, 0, 0), true, false);
+			timed = Scenes.FallingBlock(new Vector3(20, 0, 0), false, true);
 			p = Player(0, 5);
 			Player(10, 1.5f);
 		});
@@ -272,17 +243,7 @@ public class LevelObjectTests
 	public void BrokenBlockShowsItsFragments()
 	{
 		DestructableBlock block = null;
-		Level("Act1_Puzzle1", () =>
-		{
-			GameObject g = Obj("Block");
-			g.tag = "Breakable";
-			g.AddComponent<BoxCollider>();
-			g.AddComponent<MeshRenderer>();
-			g.AddComponent<AudioSource>();
-			Obj("Block/Fragments");
-			block = g.AddComponent<DestructableBlock>();
-			block.sfxBreak = Build.Clip("break");
-		});
+		Level("Act1_Puzzle1", () => block = Scenes.Block(Vector3.zero));
 		Host.Frames(1);
 		GameObject fragments = block.transform.Find("Fragments").gameObject;
 		Assert.False(fragments.activeSelf);
@@ -305,14 +266,8 @@ public class LevelObjectTests
 		{
 			Obj("Particles/BikeWheelParticle").AddComponent<ParticleSystem>();
 			Obj("Particles/TrainWheelParticle").AddComponent<ParticleSystem>();
-			foreach (float x in new[] { 5f, 25f })
-			{
-				GameObject g = Obj("Train/Wheel " + x, x);
-				g.AddComponent<AudioSource>();
-				Wheel wheel = g.AddComponent<Wheel>();
-				wheel.sfxWheel = Build.Clip("wheel");
-				if (x == 5) w = wheel; else late = wheel;
-			}
+			w = Scenes.TrainWheel(new Vector3(5, 0, 0));
+			late = Scenes.TrainWheel(new Vector3(25, 0, 0));
 			w.enableSparks = w.stopWheelAfterDelay = true;
 			w.stopWheelDelay = 1;
 			// Staggered by x: this one's sound starts after 25 / 50 s.
@@ -322,10 +277,10 @@ public class LevelObjectTests
 		Assert.Equal(Quaternion.Euler(0, 0, -100) * Vector3.right, w.transform.rotation * Vector3.right);
 		Assert.True(w.audio.isPlaying);
 		Assert.False(late.audio.isPlaying);
-		GameObject dust = Build.Find("Train/BikeWheelParticle(Clone)");
+		GameObject dust = w.transform.parent.Find("BikeWheelParticle(Clone)").gameObject;
 		Assert.Equal(new Vector3(5, -0.8f, -1), dust.transform.position);
 		Run(1);
-		Assert.NotNull(Build.Find("Train/TrainWheelParticle(Clone)"));
+		Assert.NotNull(w.transform.parent.Find("TrainWheelParticle(Clone)"));
 		Assert.True(late.audio.isPlaying);
 		Quaternion stopped = w.transform.rotation;
 		Host.Frames(10);
@@ -343,8 +298,7 @@ public class LevelObjectTests
 		CharacterController p = null, e = null;
 		Level("Act1_Puzzle1", () =>
 		{
-			mesh = Obj("Ledge").AddComponent<MeshCollider>();
-			mesh.gameObject.AddComponent<OneWayCollider>();
+			mesh = Scenes.Ledge(Vector3.zero).GetComponent<MeshCollider>();
 			p = Player(0, -1.5f);
 			e = Player(30, 0, "Enemy");
 		});
@@ -382,8 +336,7 @@ public class LevelObjectTests
 		{
 			Obj("Player1ControllerObject");
 			Obj("Player2ControllerObject");
-			solid = Obj("Steel Platform").AddComponent<BoxCollider>();
-			Obj("Steel Platform/One Way").AddComponent<PlatformOneWayCollision>();
+			solid = Scenes.OneWayPlatform(Vector3.zero).transform.parent.GetComponent<BoxCollider>();
 		});
 		Host.Frames(1);
 		Assert.False(solid.enabled);
@@ -396,10 +349,10 @@ public class LevelObjectTests
 		GameObject steel = null, other = null;
 		Level("Act1_Puzzle1", () =>
 		{
-			steel = Obj("SolidSteelPlatform", 3, 2);
+			Scenes.SteelPlatform(new Vector3(3, 2, 0));
+			steel = GameObject.Find("SolidSteelPlatform");
 			other = Obj("WoodPlatform");
-			steel.tag = other.tag = "Environment";
-			Obj("Instancer").AddComponent<PrimiticeInstancer>();
+			other.tag = "Environment";
 		});
 		Host.Frames(1);
 		List<GameObject> copies = Children(steel);
@@ -417,20 +370,16 @@ public class LevelObjectTests
 	[Fact]
 	public void ReplacementSpawnsABlockSizedToEachModel()
 	{
-		Mesh baseMesh = null;
 		Level("Act1_Puzzle1", () =>
 		{
-			baseMesh = Obj("BaseObjects/BaseBlock").AddComponent<MeshFilter>().mesh;
-			baseMesh.vertices = new[] { new Vector3(0.5f, 0, 0.5f), new Vector3(-0.5f, 0, -0.5f) };
-			baseMesh.colors = new[] { new Color(1, 1, 0), new Color(0, 0, 0) };
+			Scenes.Replacement(new Vector3(0, 3, 0));
 			Obj("Platforms/Row/SolidPlatformModel").transform.localScale = new Vector3(4, 2, 1);
-			Obj("Platforms/SolidPlatformModel").transform.localScale = new Vector3(6, 1, 1);
-			Obj("Replacer").AddComponent<ObjectReplacement>().newPos = new Vector3(0, 3, 0);
 		});
 		Host.Frames(1);
 		List<GameObject> blocks = GameObject.FindGameObjectsWithTag("Untagged").Where(g => g.name == "BaseBlock(Clone)").ToList();
 		Assert.Equal(2, blocks.Count);
-		float[][] half = { new[] { 2.5f, 1.5f }, new[] { 3.5f, 1f } };
+		// The plane's corners (half a unit out) move out by half the model's x and y scale.
+		float[][] half = { new[] { 2.5f, 1f }, new[] { 2.5f, 1.5f } };
 		for (int i = 0; i < 2; i++)
 		{
 			Mesh m = blocks[i].GetComponent<MeshFilter>().mesh;
@@ -439,7 +388,7 @@ public class LevelObjectTests
 			Assert.Equal(new Vector2(half[i][0], half[i][1]), m.uv[0]);
 			Assert.Equal(new Vector3(0, 3, 0), blocks[i].transform.position);
 		}
-		Assert.Equal(new Vector3(0.5f, 0, 0.5f), baseMesh.vertices[0]);
+		Assert.Equal(new Vector3(0.5f, 0, 0.5f), Build.Find("BaseObjects/BaseBlock").GetComponent<MeshFilter>().mesh.vertices[0]);
 		Assert.Empty(Engine.errors);
 	}
 
@@ -453,13 +402,8 @@ public class LevelObjectTests
 		Level("Act1_Puzzle1", () =>
 		{
 			cam = Obj("Main Camera", 10, 4, -20);
-			foreach (string bg in backgrounds)
-			{
-				foreach (string part in new[] { "Layer 1", "Layer 2", "Layer 3", "Fog/FogPlane", "SkyBoard" }) Obj(bg + "/" + part);
-				Obj(bg).transform.position = new Vector3(0, 0, 30);
-			}
-			Build.Obj("Background").AddComponent<BackgroundMover>();
-			Build.Obj("Slider Background").AddComponent<BGSlider>();
+			Scenes.Background(new Vector3(0, 0, 30), false);
+			Scenes.Background(new Vector3(0, 0, 30), true);
 		});
 		Host.Frames(1);
 		cam.transform.position = new Vector3(20, -2, -20);
@@ -478,7 +422,7 @@ public class LevelObjectTests
 	public void SliderScrollsLeftAndWrapsBack()
 	{
 		Slider s = null;
-		Level("Act1_Puzzle1", () => { s = Obj("Strip").AddComponent<Slider>(); s.nHorDist = 1; });
+		Level("Act1_Puzzle1", () => { s = Scenes.Strip(Vector3.zero, Slider.ScrollDirection.Left); s.nHorDist = 1; });
 		float lowest = 0, last = 0;
 		int wraps = 0;
 		for (int i = 0; i < 60; i++)
@@ -501,8 +445,7 @@ public class LevelObjectTests
 		Slider s = null;
 		Level("Act1_Puzzle1", () =>
 		{
-			s = Obj("Rain").AddComponent<Slider>();
-			s.myDirection = Slider.ScrollDirection.Down;
+			s = Scenes.Strip(Vector3.zero, Slider.ScrollDirection.Down);
 			s.nScrollSpeed = 1;
 			s.delaySlide = s.stopSliding = true;
 			s.slideDelayTime = 0.5f;
@@ -525,11 +468,8 @@ public class LevelObjectTests
 		Light sun = null;
 		Level("Act3_Puzzle1", () =>
 		{
-			cloud = Obj("Sky/Cloud", 3, 8).transform;
-			cloud.gameObject.AddComponent<CloudController>();
-			sun = Obj("Sky/Sun").AddComponent<Light>();
-			sun.cookie = Build.Tex("cookie");
-			sun.gameObject.AddComponent<CloudController>();
+			cloud = Scenes.SkyCloud(new Vector3(3, 8, 0), false).transform;
+			sun = Scenes.SkyCloud(Vector3.zero, true).GetComponent<Light>();
 		});
 		Run(3);
 		// It eases slowly away from its start.
@@ -589,9 +529,7 @@ public class LevelObjectTests
 		Level("Act1_Puzzle1", () =>
 		{
 			Camera(0, 0);
-			Obj("Cloud", 0, -100);
-			cs = Obj("Cloud Spawner").AddComponent<CloudSpawner>();
-			cs.debris = Build.Find("Cloud");
+			cs = Scenes.Clouds(Vector3.zero);
 			cs.startSpawnDelay = 0.5f;
 			cs.spawnRate = 100;
 		});
@@ -607,27 +545,20 @@ public class LevelObjectTests
 		Assert.Empty(Engine.errors);
 	}
 
-	static DebrisSpawner Spawner(string name, float x)
+	/// <summary>A debris spawner over x 0 at height 10 that starts after half a second and keeps its rate.</summary>
+	static DebrisSpawner Spawner(string word)
 	{
-		DebrisSpawner ds = Obj(name, x, 10).AddComponent<DebrisSpawner>();
-		ds.debris = Build.Find("Debris");
+		DebrisSpawner ds = Scenes.Debris(new Vector3(0, 10, 0), word);
 		ds.startSpawnDelay = 0.5f;
 		ds.spawnRateErrorRatio = 0;
-		ds.spawnRange1 = new Vector2(-5, -3);
-		ds.spawnRange2 = new Vector2(3, 5);
-		ds.yMinMoveDir = -3;
-		ds.yMaxMoveDir = -2;
-		ds.destructionHeight = 0;
 		return ds;
 	}
-
-	static void Prefab() { Obj("Debris", 0, -100).AddComponent<BombController>(); Obj("Debris/enemy bomb"); }
 
 	[Fact]
 	public void DebrisSpawnerDropsPiecesUntilTheyPassItsDepth()
 	{
 		DebrisSpawner ds = null;
-		Level("Act1_Puzzle1", () => { Prefab(); ds = Spawner("Spawner", 0); ds.spawnRate = 100; });
+		Level("Act1_Puzzle1", () => { ds = Spawner("random"); ds.spawnRate = 100; });
 		Run(0.55f);
 		Transform piece = Children(ds.gameObject).Single().transform;
 		Assert.True(Math.Abs(piece.position.x) >= 3 && Math.Abs(piece.position.x) <= 5);
@@ -645,11 +576,8 @@ public class LevelObjectTests
 		DebrisSpawner oscillating = null, pattern = null;
 		Level("Act1_Puzzle1", () =>
 		{
-			Prefab();
-			oscillating = Spawner("Oscillating", 0);
-			oscillating.oscillateSpawnArea = true;
-			pattern = Spawner("Pattern", 0);
-			pattern.usePatternSpawn = true;
+			oscillating = Spawner("oscillate");
+			pattern = Spawner("pattern");
 		});
 		Dictionary<GameObject, float> seen = new Dictionary<GameObject, float>();
 		for (int i = 0; i < 150 && seen.Count < 8; i++)
@@ -673,11 +601,7 @@ public class LevelObjectTests
 	[Fact]
 	public void WindBlowsInAct2AndRisesInItsFourthPuzzle()
 	{
-		Level("Act2_Puzzle4", () =>
-		{
-			Obj("Environment/Wind Sound").AddComponent<AudioSource>();
-			Obj("Environment").AddComponent<EnvironmentSFX>().sfxWind = Build.Clip("wind");
-		});
+		Level("Act2_Puzzle4", () => Scenes.Wind(Vector3.zero));
 		Func<AudioSource> wind = () => Build.Find("Environment/Wind Sound").GetComponent<AudioSource>();
 		Assert.True(wind().isPlaying);
 		Assert.Equal(0.15f, wind().volume, 3);
@@ -698,9 +622,8 @@ public class LevelObjectTests
 		Transform sign = null;
 		Level("Act1_Puzzle1", () =>
 		{
-			sign = Obj("Sign").transform;
+			sign = Scenes.Sign(Vector3.zero).transform;
 			sign.eulerAngles = new Vector3(0, 45, 10);
-			sign.gameObject.AddComponent<FaceCamera>();
 		});
 		Host.Frames(1);
 		Assert.Equal(Vector3.back, sign.rotation * Vector3.forward);
@@ -711,12 +634,7 @@ public class LevelObjectTests
 	public void TextureTilerRepeatsTheTextureByScale()
 	{
 		Renderer wall = null;
-		Level("Act1_Puzzle1", () =>
-		{
-			wall = Obj("Wall").AddComponent<MeshRenderer>();
-			wall.transform.localScale = new Vector3(4, 2, 1);
-			wall.gameObject.AddComponent<TextureTiler>();
-		});
+		Level("Act1_Puzzle1", () => wall = Scenes.Wall(Vector3.zero).GetComponent<Renderer>());
 		Assert.Equal(new Vector2(4, 2), wall.material.GetTextureScale("_Diffuse"));
 		Assert.Empty(Engine.errors);
 	}
