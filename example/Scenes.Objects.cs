@@ -114,7 +114,6 @@ public static partial class Scenes
 	public static DestructableObject Crate(Vector3 position)
 	{
 		GameObject g = Root("Crate", position);
-		g.AddComponent<MeshRenderer>();
 		DestructableObject d = Box<DestructableObject>("Hit Box", position, new Vector3(0.5f, 2, 1));
 		d.transform.parent = g.transform;
 		d.transform.localPosition = Vector3.zero;
@@ -182,9 +181,7 @@ public static partial class Scenes
 		BoxCollider riders = g.AddComponent<BoxCollider>();
 		riders.center = new Vector3(0, 0.5f, 0);
 		riders.size = new Vector3(1, 2, 1);
-		GameObject model = Child(g, "Model");
-		model.AddComponent<BoxCollider>();
-		model.AddComponent<MeshRenderer>();
+		Child(g, "Model").AddComponent<BoxCollider>();
 		MovingPlatforms mp = g.AddComponent<MovingPlatforms>();
 		mp.moveRight = mp.onlyMoveOnY = !up;
 		mp.moveUp = mp.onlyMoveOnX = up;
@@ -199,7 +196,6 @@ public static partial class Scenes
 	public static SimpleMove GateBlock(Vector3 position)
 	{
 		GameObject g = Root("Gate Block", position);
-		g.AddComponent<MeshRenderer>();
 		Child(g, "GateSwitch");
 		SimpleMove sm = g.AddComponent<SimpleMove>();
 		sm.canMove = true;
@@ -218,7 +214,6 @@ public static partial class Scenes
 		GameObject g = Root("Falling Block", position);
 		g.transform.localScale = new Vector3(4, 1, 1);
 		g.AddComponent<BoxCollider>();
-		g.AddComponent<MeshRenderer>();
 		BoxCollider top = g.AddComponent<BoxCollider>();
 		top.isTrigger = true;
 		top.center = new Vector3(0, 0.6f, 0);
@@ -245,7 +240,6 @@ public static partial class Scenes
 		GameObject g = Root("Ledge", position);
 		g.transform.localScale = new Vector3(4, 1, 1);
 		g.AddComponent<MeshCollider>();
-		g.AddComponent<MeshRenderer>();
 		return g.AddComponent<OneWayCollider>();
 	}
 
@@ -254,7 +248,6 @@ public static partial class Scenes
 	{
 		GameObject g = Root("Steel Platform", position);
 		g.AddComponent<BoxCollider>();
-		g.AddComponent<MeshRenderer>();
 		return Child(g, "One Way").AddComponent<PlatformOneWayCollision>();
 	}
 
@@ -263,7 +256,6 @@ public static partial class Scenes
 	{
 		GameObject steel = Root("SolidSteelPlatform", position);
 		steel.tag = "Environment";
-		steel.AddComponent<MeshRenderer>();
 		return Root("Instancer", position).AddComponent<PrimiticeInstancer>();
 	}
 
@@ -273,9 +265,7 @@ public static partial class Scenes
 	/// </summary>
 	public static ObjectReplacement Replacement(Vector3 position)
 	{
-		GameObject baseBlock = Build.Obj("BaseObjects/BaseBlock", new Vector3(0, -100, 0));
-		baseBlock.AddComponent<MeshRenderer>();
-		Mesh plane = baseBlock.AddComponent<MeshFilter>().mesh;
+		Mesh plane = Build.Obj("BaseObjects/BaseBlock", new Vector3(0, -100, 0)).AddComponent<MeshFilter>().mesh;
 		plane.vertices = new[] { new Vector3(0.5f, 0, 0.5f), new Vector3(-0.5f, 0, -0.5f), new Vector3(0.5f, 0, -0.5f), new Vector3(-0.5f, 0, 0.5f) };
 		plane.colors = new[] { new Color(1, 1, 0), new Color(0, 0, 0), new Color(1, 0, 0), new Color(0, 1, 0) };
 		Build.Obj("Platforms/SolidPlatformModel", position).transform.localScale = new Vector3(4, 1, 1);
@@ -290,16 +280,14 @@ public static partial class Scenes
 	public static BackgroundMover Background(Vector3 position, bool slider)
 	{
 		GameObject g = Root(slider ? "Slider Background" : "Background", position);
-		foreach (string part in new[] { "Layer 1", "Layer 2", "Layer 3", "SkyBoard" }) Child(g, part).AddComponent<MeshRenderer>();
+		foreach (string part in new[] { "Layer 1", "Layer 2", "Layer 3", "SkyBoard" }) Child(g, part);
 		return slider ? g.AddComponent<BGSlider>() : g.AddComponent<BackgroundMover>();
 	}
 
 	/// <summary>A strip (Slider) scrolling left or down and wrapping back.</summary>
 	public static Slider Strip(Vector3 position, Slider.ScrollDirection direction)
 	{
-		GameObject g = Root("Slider", position);
-		g.AddComponent<MeshRenderer>();
-		Slider s = g.AddComponent<Slider>();
+		Slider s = Root("Slider", position).AddComponent<Slider>();
 		s.myDirection = direction;
 		return s;
 	}
@@ -310,17 +298,14 @@ public static partial class Scenes
 		GameObject g = Child(Root("Sky", Vector3.zero), sun ? "Sun" : "Cloud");
 		g.transform.localPosition = position;
 		if (sun) g.AddComponent<Light>().cookie = Build.Tex("cookie");
-		else g.AddComponent<MeshRenderer>();
 		return g.AddComponent<CloudController>();
 	}
 
 	/// <summary>A cloud spawner and its cloud, kept out of sight: copies rise from below the spawner until they pass the fog.</summary>
 	public static CloudSpawner Clouds(Vector3 position)
 	{
-		GameObject cloud = Root("Cloud", new Vector3(0, -100, 0));
-		cloud.AddComponent<MeshRenderer>();
 		CloudSpawner cs = Root("Cloud Spawner", position).AddComponent<CloudSpawner>();
-		cs.debris = cloud;
+		cs.debris = Root("Cloud", new Vector3(0, -100, 0));
 		return cs;
 	}
 
@@ -355,9 +340,7 @@ public static partial class Scenes
 	/// <summary>A sign that turns to face the screen.</summary>
 	public static FaceCamera Sign(Vector3 position)
 	{
-		GameObject g = Root("Sign", position);
-		g.AddComponent<MeshRenderer>();
-		return g.AddComponent<FaceCamera>();
+		return Root("Sign", position).AddComponent<FaceCamera>();
 	}
 
 	/// <summary>A wall four by two whose texture repeats by its scale.</summary>
