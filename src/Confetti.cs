@@ -27,7 +27,7 @@ public class Confetti : MonoBehaviour
 			// Randomised per instance so bursts do not fade in step.
 			GetComponent<ParticleSystem>().startLifetime = Random.Range(0.8f, 1.2f);
 		
-			if (fireworks != null)
+			if (fireworks != null && fireworksSound == null)
 			{
 				sfxFireworks = fireworks;
 				createFireworksSound();

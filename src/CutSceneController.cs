@@ -87,7 +87,7 @@ public class CutSceneController : MonoBehaviour {
 		_pLeftTextMesh.anchor = TextAnchor.UpperRight;
 		// Every act method reads texts by fixed index, so the same index must hold the same line
 		// in every language. Only the indices filled in a language's case are set for that
-		// language; the others stay null.
+		// language; the others stay null and textOut shows them empty.
 		switch(GlobalGameVariables.selectedLanguage) {
 		case GlobalGameVariables.Language.English:
 			// Literal "\n" breaks are placed by hand, because a TextMesh does not wrap lines on
@@ -1275,6 +1275,9 @@ public class CutSceneController : MonoBehaviour {
 	/// meshes, so every mesh showing this line shows the same prefix.
 	/// </summary>
 	string textOut(string i, bool HalfSpeed) {
+		if(i == null) {
+			i = "";
+		}
 		string temp = string.Empty;
 		// Player lines use 0.04 s per character and NPC lines 0.02 s. The comparison below is
 		// strict, so at 60 fps (about 0.0167 s per frame) the player rate is about 20 characters

@@ -23,7 +23,7 @@ public partial class InGameButton : MonoBehaviour {
 	/// <summary>
 	/// Either player's held attack enlarges the button by buttonPressedScale and shrinks its
 	/// collider by 0.3/buttonPressedScale, e.g. 1.5 gives a collider at 0.2 of default. Releasing
-	/// restores only the scale.
+	/// restores both.
 	/// </summary>
 	void buttonSize()
 	{
@@ -35,6 +35,7 @@ public partial class InGameButton : MonoBehaviour {
 		else
 		{
 			transform.localScale = defButtonScale;
+			BC.size = defBoxColliderSize;
 		}
 	}
 	
@@ -59,6 +60,7 @@ public partial class InGameButton : MonoBehaviour {
 		else
 		{
 			transform.localScale = defButtonScale;
+			BC.size = defBoxColliderSize;
 		}
 	}
 	
@@ -73,6 +75,7 @@ public partial class InGameButton : MonoBehaviour {
 		else
 		{
 			transform.localScale = defButtonScale;
+			BC.size = defBoxColliderSize;
 		}
 	}
 	

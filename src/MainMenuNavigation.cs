@@ -35,19 +35,20 @@ public class MainMenuNavigation : MonoBehaviour {
 		trOptions = transform.Find("Options");
 		trCredits = transform.Find("Credits");
 
-		// Options sits at the starting position, the main menu 28 below it, and credits back at
-		// the start: 28 below plus 28 above.
+		// Options sits at the starting position, the main menu 28 below it, and credits 28 below
+		// the main menu.
 		menuPos = defMenuPos = transform.position;
 		defOptionsPos = defMenuPos;
 		defMenuPos.y -= yScreenOffset;
 		defCreditsPos = defMenuPos;
-		defCreditsPos.y += yScreenOffset;
+		defCreditsPos.y -= yScreenOffset;
 	}
 
 	void Update () {
 	
 		// The position is written every frame from menuPos, so moving the transform elsewhere is
 		// overwritten.
+		screenState();
 		transform.position = menuPos;
 	}
 

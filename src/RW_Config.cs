@@ -11,18 +11,20 @@ public class RW_Config : MonoBehaviour
     void Start()
     {
 
-        if (loadConfig)
+        if (loadConfig && File.Exists("config.ini"))
         {
             // The path is relative to the process working directory. Only the first entryLength
-            // lines are read.
+            // lines are read: the first value of the first is the width, of the second the height.
             FileInfo theSourceFile = new FileInfo("config.ini");
 
             StreamReader reader = theSourceFile.OpenText();
 
             string text;
-            for (int i=1; i <= entryLength; i ++) 
+            for (int i=0; i < entryLength; i ++) 
             { 
                 text = reader.ReadLine(); 
+                if (text == null)
+                    break;
                 string[] entries = new string[2];
                 for (int j = 0; j < 2; j++)
                 {
@@ -32,14 +34,15 @@ public class RW_Config : MonoBehaviour
                 Debug.Log(text);
 
                 int parsed;
-                int.TryParse(text, out parsed);
-                reso.width = (i==0) ? parsed : 0;
-                reso.height = (i==1) ? parsed : 0;
+                int.TryParse(entries[0], out parsed);
+                reso.width = (i==0) ? parsed : reso.width;
+                reso.height = (i==1) ? parsed : reso.height;
 
             }
+            reader.Close();
         }
-        // Cleared even when nothing was read. The static flag outlives scene loads, so later
-        // instances never read the file again.
+        // Cleared even when nothing was read or there is no file. The static flag outlives scene
+        // loads, so later instances never read the file again.
         loadConfig = false;
 
     }

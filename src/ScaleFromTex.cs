@@ -98,8 +98,12 @@ public class ScaleFromTex : MonoBehaviour
 				if (GlobalGameVariables.cutSceneToLoad[1] == 1)
 				{
 					_cutSceneTexts = new Texture2D[3];
-					// The array is new, so its first element is null when passed to SetTexture.
-					renderer.material.SetTexture("_Diffuse", _cutSceneTexts[0]);
+					// The array is new, so its first element is null and the element keeps its own
+					// texture.
+					if (_cutSceneTexts[0] != null)
+					{
+						renderer.material.SetTexture("_Diffuse", _cutSceneTexts[0]);
+					}
 
 				}
 				else if (GlobalGameVariables.cutSceneToLoad[1] == 2)

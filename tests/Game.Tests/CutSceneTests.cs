@@ -44,6 +44,21 @@ public class CutSceneTests
 	}
 
 	[Fact]
+	public void ALineTheLanguageLacksIsShownEmptyAndTheSceneGoesOn()
+	{
+		Play(6, 1, 1);
+		Host.Frames(60);
+		Assert.Equal("", Text("NPC Text"));
+		Fresh.Tap(KeyCode.LeftControl);
+		Fresh.Tap(KeyCode.LeftControl);
+		Host.Frames(20);
+		Assert.Equal("Tudo bem!", Text("Player Left Text"));
+		Fresh.Tap(KeyCode.LeftControl);
+		Assert.Equal("Act6_Puzzle1", Application.loadedLevelName);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void EndingWalksTheCommanderOffRollsTheCreditsThenLoadsMainMenu()
 	{
 		Play(5, 1);
@@ -158,6 +173,7 @@ public class CutSceneTests
 		Play(1, 1);
 		Transform text = GameObject.Find("Speech/Text").transform, bubble = GameObject.Find("Speech/Bubble").transform;
 		Host.Frames(30);
+		Assert.Equal("speech Text", text.renderer.material.GetTexture("_Diffuse").name);
 		Assert.InRange(text.renderer.material.GetFloat("_ClipAmount"), 0.45f, 0.55f);
 		Host.Frames(60);
 		Assert.InRange(text.renderer.material.GetFloat("_ClipAmount"), 1f, 1.02f);

@@ -386,6 +386,23 @@ public class FrontEndTests
 	}
 
 	[Fact]
+	public void NavigationSlidesToTheChosenScreenEachTwentyEightApart()
+	{
+		Fresh.Start("MainMenu");
+		MainMenuNavigation nav = null;
+		Engine.Place(() => nav = Build.Obj("Navigation").AddComponent<MainMenuNavigation>());
+		Host.Frames(600);
+		Assert.Equal(-28f, nav.transform.position.y, 1);
+		nav.currScreen = MainMenuNavigation.MenuScreen.Credits;
+		Host.Frames(600);
+		Assert.Equal(-56f, nav.transform.position.y, 1);
+		nav.currScreen = MainMenuNavigation.MenuScreen.Options;
+		Host.Frames(600);
+		Assert.Equal(0f, nav.transform.position.y, 1);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void AspectCorrectionPlacesTheMenuForA4By3Screen()
 	{
 		Screen.SetResolution(1024, 768, true);

@@ -675,5 +675,21 @@ public class LevelObjectTests
 		Assert.Equal(2, config.Length);
 		Assert.Equal(config, log.ToString().Split('\n').Select(l => l.TrimEnd('\r')).Where(l => !l.StartsWith("scene: ") && l != "").ToArray());
 		Assert.Empty(Engine.errors);
+
+		// Started from a folder with no config.ini: nothing is read, and the splash goes on.
+		string folder = Directory.GetCurrentDirectory(), empty = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+		Directory.SetCurrentDirectory(empty);
+		try
+		{
+			Fresh.Start("SplashScreen");
+			Host.Frames(1);
+		}
+		finally
+		{
+			Directory.SetCurrentDirectory(folder);
+			Directory.Delete(empty);
+		}
+		Assert.False(RW_Config.loadConfig);
+		Assert.Empty(Engine.errors);
 	}
 }
