@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Linq;
 
 /// <summary>
 /// Drives an enemy through a small state machine and turns its enemy state into movement and jump
@@ -160,7 +161,7 @@ public class EnemyAI : MonoBehaviour {
 	/// </summary>
 	public virtual void KO() {
 
-		foreach(Transform part in enemyBody) {
+		foreach(Transform part in enemyBody.Cast<Transform>().ToArray()) {
 
 			if(part != armature && !part.IsChildOf(armature)) {
 				// Unparenting first keeps the parts alive after the enemy object is destroyed

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Linq;
 
 /// <summary>
 /// Flying enemy AI; it uses the flier controller and the "enemy flier" model path in place of the
@@ -66,7 +67,7 @@ public class EnemyFlierAI : EnemyAI {
 	/// </summary>
 	public override void KO() {
 		
-		foreach(Transform part in enemyBody) {
+		foreach(Transform part in enemyBody.Cast<Transform>().ToArray()) {
 			
 			if(part != armature && !part.IsChildOf(armature)) {
 				part.parent = null;

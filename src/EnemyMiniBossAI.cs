@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Linq;
 
 /// <summary>
 /// Mini boss; its KO also stops the level music and marks players who are still standing as having
@@ -81,7 +82,7 @@ public class EnemyMiniBossAI : EnemyFlierAI {
 			P2C.playerCompletedLevel = true;
 		}
 
-		foreach(Transform part in enemyBody) {
+		foreach(Transform part in enemyBody.Cast<Transform>().ToArray()) {
 			
 			if(part != armature && !part.IsChildOf(armature)) {
 				part.parent = null;

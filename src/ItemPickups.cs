@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Linq;
 
 /// <summary>
 /// ExecuteInEditMode makes Start run in the editor too, so glow particles are spawned and parented
@@ -57,9 +58,9 @@ public class ItemPickups : MonoBehaviour {
 		// Counting only direct children named "(Clone)" keeps this pickup from touching glow
 		// instances owned by other pickups in the same level; every clone after the first is
 		// removed, so at most one survives.
-		foreach(Transform child in transform){
+		foreach(Transform child in transform.Cast<Transform>().ToArray()){
 			if(child.name == "Particles Pickup Glow(Clone)"){
-				PS = child.gameObject;
+				if (counter == 0) PS = child.gameObject;
 				counter++;
 				if (counter > 1)
 				{
@@ -71,16 +72,16 @@ public class ItemPickups : MonoBehaviour {
 		
 		// The shield particles need to be instantiated 1m above ground (a bit less if the ground is sloped...).
 		if(myType == PickupType.Shield){
-			// With no existing clone a fresh glow is placed one unit along Vector3.forward; an
-			// existing clone is shifted by the same amount on z instead.
+			// With no existing clone a fresh glow is placed one unit above the pickup; an existing
+			// clone is put at the same place.
 			if (counter == 0)
 			{
-				PS = Instantiate(particlePickupGlow.gameObject, transform.position + Vector3.forward, particlePickupGlow.transform.rotation) as GameObject;
+				PS = Instantiate(particlePickupGlow.gameObject, transform.position + Vector3.up, particlePickupGlow.transform.rotation) as GameObject;
 				PS.transform.parent = transform;
 			}
 			else if (PS != null)
 			{
-				PS.transform.position += new Vector3(0,0,1f);
+				PS.transform.position = transform.position + Vector3.up;
 			}
 		}else if (counter == 0){
 			PS = Instantiate(particlePickupGlow.gameObject, transform.position, particlePickupGlow.transform.rotation) as GameObject;

@@ -124,8 +124,14 @@ public class MovingPlatforms : MonoBehaviour {
 	// Atacha o player para a plataforma em movimento, para que quando ela se mova o player se mova junto
 	private void OnTriggerEnter(Collider other){
 		if (other.tag == "Player" || other.tag == "Enemy"){
-			// Parenting is never undone here, so carried objects stay attached after leaving.
+			// Undone in OnTriggerExit, so an object is carried only while it touches the platform.
 			other.transform.parent = transform;
+		}
+	}
+	
+	private void OnTriggerExit(Collider other){
+		if (other.transform.parent == transform){
+			other.transform.parent = null;
 		}
 	}
 }

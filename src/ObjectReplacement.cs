@@ -3,7 +3,7 @@ using UnityEngine;
 public class ObjectReplacement : MonoBehaviour {
 
 	/// <summary>
-	/// Used only as the spawn position; the size comes from each matched object's scale.
+	/// Not read: each block spawns at its matched object, sized by that object's scale.
 	/// </summary>
 	public float newWidth = 5;
 	public float newheight = 3;
@@ -109,7 +109,7 @@ public class ObjectReplacement : MonoBehaviour {
 	
 				// Each match spawns a new resized block and leaves the original in place; the y
 				// scale is applied along the mesh z axis.
-				changeBlockSize(newBlock(newPos),tt.localScale.x,tt.localScale.y);
+				changeBlockSize(newBlock(tt.position),tt.localScale.x,tt.localScale.y);
 			}
 		}
 	}

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 /// <summary>
 /// Lets players pass up through a platform and land on it from above, while enemies always collide.
@@ -7,6 +8,7 @@ public class OneWayCollider : MonoBehaviour {
 
 	MeshCollider mc;
 	BoxCollider bc;
+	List<Collider> enemies = new List<Collider>();
 	
 	float heightOffset = 0.2f;
 	
@@ -25,15 +27,20 @@ public class OneWayCollider : MonoBehaviour {
 		
 		if (other.tag == "Player"){
 			// The player must be more than 0.2 units above the platform's origin for the solid
-			// collider to turn on.
+			// collider to turn on; from below it turns off unless an enemy is still in the trigger.
 			if(other.transform.position.y - heightOffset > transform.position.y)
 				mc.enabled = true;
 			else
-				mc.enabled = false;
+				mc.enabled = enemies.Exists(e => e != null);
 		}
 		
 		else if (other.tag == "Enemy"){
+			enemies.Add(other);
 			mc.enabled = true;
 		}
+	}
+	
+	private void OnTriggerExit(Collider other){
+		enemies.Remove(other);
 	}
 }

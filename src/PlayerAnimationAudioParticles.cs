@@ -147,9 +147,11 @@ public class PlayerAnimationAudioParticles : MonoBehaviour {
 
         if (PC.myState != PlayerController.PlayerState.KO)
         {
-            // Re-armed every frame outside KO, so the boing plays once on each entry into KO and
-            // not again while KO lasts.
+            // Re-armed every frame outside KO, so the boing, the KO particles and the shield
+            // shatter play once on each entry into KO and not again while KO lasts.
             playSoundBoing = true;
+            particleKOCreated = false;
+            canPlaySoundShatter = true;
             // Stopped every frame outside KO; KO is on layer 10 with ClampForever, so left alone
             // it would stay at full weight over every other animation.
             animation.Stop("KO");
@@ -425,8 +427,8 @@ public class PlayerAnimationAudioParticles : MonoBehaviour {
     }
     private void particleKO()
     {
-        // The flag is set once and never cleared here, so the KO trail and burst appear only on
-        // the first KO this component sees, not on later ones.
+        // The flag is set here and cleared again outside KO, so the KO trail and burst appear
+        // once on each KO.
         if (!particleKOCreated)
         {
             if (PC.myState == PlayerController.PlayerState.KO)

@@ -134,8 +134,10 @@ public class RocketController : MonoBehaviour
 		
 		// Particles
 		GameObject tempP1 = (GameObject)Instantiate(puff.gameObject, trParticlePoint.position, Quaternion.identity);
+		tempP1.AddComponent<DestroyDelay>().lifeSpan = 2;
 		
 		GameObject tempP2 = (GameObject)Instantiate(sparks.gameObject, trParticlePoint.position, Quaternion.identity);
+		tempP2.AddComponent<DestroyDelay>().lifeSpan = 2;
 		
 		exploded = true;
 	}

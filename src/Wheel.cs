@@ -71,6 +71,8 @@ public class Wheel : MonoBehaviour
     IEnumerator audioPlayDelay(float DelayTime)
     {
         yield return new WaitForSeconds(DelayTime);
+        // A wheel already stopped stays silent.
+        if(turnWheel == false) yield break;
         audio.loop = true;
         audio.clip = sfxWheel;
         audio.volume = volume * GlobalGameVariables.volSFX / 9.0f;
@@ -80,6 +82,8 @@ public class Wheel : MonoBehaviour
     IEnumerator particleInstanceDelay(float DelayTime)
     {
         yield return new WaitForSeconds(DelayTime);
+        // A wheel already stopped gets no sparks.
+        if(turnWheel == false) yield break;
         goNewTrainWheelSparks = (GameObject)Instantiate(goTrainWheelSparks, particlePos, goTrainWheelSparks.transform.rotation);
         goNewTrainWheelSparks.transform.parent = transform.parent; // parent to transform of wheel 
     }
@@ -87,7 +91,7 @@ public class Wheel : MonoBehaviour
     IEnumerator stopWheel(float DelayTime)
     {
         yield return new WaitForSeconds(DelayTime);
-        // Sparks may not exist yet if the stop comes before their stagger delay ends.
+        // Sparks do not exist if the stop comes before their stagger delay ends; then none are made.
         if (goNewTrainWheelSparks != null)
         {
             goNewTrainWheelSparks.GetComponent<ParticleSystem>().loop = false;

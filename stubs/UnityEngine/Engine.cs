@@ -242,6 +242,17 @@ namespace UnityEngine
 
 		static long Key(Collider a, Collider b) { return ((long)a.id << 32) | (uint)b.id; }
 
+		/// <summary>Whether the collider is on the object or under it with no CharacterController (a body of its own, such as a rider) between.</summary>
+		static bool Within(Collider c, Transform ancestor)
+		{
+			for (Transform t = c.transform; t != null; t = t.parent)
+			{
+				if (t == ancestor) return true;
+				if (t.GetComponent<CharacterController>() != null) return false;
+			}
+			return false;
+		}
+
 		/// <summary>Each pair of overlapping colliders, one of them a trigger, gets OnTriggerEnter, Stay and Exit.</summary>
 		static void Triggers()
 		{
@@ -262,7 +273,7 @@ namespace UnityEngine
 				{
 					Collider a = all[i], b = all[j];
 					if (!a.isTrigger && !b.isTrigger) continue;
-					if (a.transform.IsChildOf(b.transform) || b.transform.IsChildOf(a.transform)) continue;
+					if (Within(a, b.transform) || Within(b, a.transform)) continue;
 					if (!a.bounds.Intersects(b.bounds)) continue;
 					long key = Key(a, b);
 					nowTouching.Add(key);

@@ -115,6 +115,7 @@ namespace UnityEngine
 			return false;
 		}
 
-		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
+		/// <summary>Live, as the engine's: a child unparented or destroyed at once during the loop moves the ones after it back a place.</summary>
+		public IEnumerator GetEnumerator() { for (int i = 0; i < children.Count; i++) yield return children[i]; }
 	}
 }

@@ -84,6 +84,29 @@ public class EnemyWeaponTests
 		Assert.Empty(Engine.errors);
 	}
 
+	[Theory]
+	[InlineData("enemy")]
+	[InlineData("flier")]
+	[InlineData("boss")]
+	public void KnockedOutEnemyDropsEveryLoosePart(string kind)
+	{
+		EnemyAI e = null;
+		Transform[] parts = null;
+		Level(() =>
+		{
+			Vector3 at = new Vector3(6, 1.5f, 0);
+			e = kind == "enemy" ? Scenes.Enemy(at) : kind == "flier" ? Scenes.Flier(at) : (EnemyAI)Scenes.MiniBoss(at);
+			Transform body = e.transform.Find("EnemyObject").Cast<Transform>().Single();
+			new GameObject("arm").transform.parent = body;
+			parts = body.Cast<Transform>().Where(t => t.name != "Armature").ToArray();
+			Scenes.Box<KOBox>("Trap", at, Vector3.one);
+		});
+		Assert.True(Until(() => e == null, 1));
+		Assert.True(parts.Length > 1);
+		Assert.All(parts, t => Assert.True(t != null && t.parent == null && t.GetComponent<Rigidbody>() != null));
+		Assert.Empty(Engine.errors);
+	}
+
 	// ---- J19 weapons
 
 	[Fact]

@@ -189,6 +189,13 @@ public class LevelObjectTests
 		Assert.True(mp.moveLeft);
 		Assert.InRange(mp.transform.position.x, 2.8f, 3.11f);
 		Assert.Equal(mp.transform.position.x + 1, p.transform.position.x, 3);
+		// A rider that steps off is no longer carried.
+		p.Move(new Vector3(5, 0, 0));
+		Host.Frames(1);
+		Assert.Null(p.transform.parent);
+		float x = p.transform.position.x;
+		Run(0.25f);
+		Assert.Equal(x, p.transform.position.x);
 		Run(1);
 		float top = lift.transform.position.y;
 		Assert.InRange(top, 1, 1.11f);
@@ -325,6 +332,16 @@ public class LevelObjectTests
 		e.transform.position = new Vector3(0, -0.5f, 0);
 		Host.Frames(1);
 		Assert.True(mesh.enabled);
+		// A player coming from below leaves it solid while an enemy is on it, and not once the enemy has gone.
+		foreach (float enemyX in new float[] { 0, 30 })
+		{
+			e.transform.position = new Vector3(enemyX, -0.5f, 0);
+			p.transform.position = new Vector3(0, 5, 0);
+			Host.Frames(1);
+			p.transform.position = new Vector3(0, -0.5f, 0);
+			Host.Frames(1);
+			Assert.Equal(enemyX == 0, mesh.enabled);
+		}
 		Assert.Empty(Engine.errors);
 	}
 
@@ -373,12 +390,13 @@ public class LevelObjectTests
 		Level("Act1_Puzzle1", () =>
 		{
 			Scenes.Replacement(new Vector3(0, 3, 0));
-			Obj("Platforms/Row/SolidPlatformModel").transform.localScale = new Vector3(4, 2, 1);
+			Obj("Platforms/Row/SolidPlatformModel", 6).transform.localScale = new Vector3(4, 2, 1);
 		});
 		Host.Frames(1);
 		List<GameObject> blocks = GameObject.FindGameObjectsWithTag("Untagged").Where(g => g.name == "BaseBlock(Clone)").ToList();
 		Assert.Equal(2, blocks.Count);
-		// The plane's corners (half a unit out) move out by half the model's x and y scale.
+		// Each block stands at its model; the plane's corners (half a unit out) move out by half the model's x and y scale.
+		Vector3[] at = { new Vector3(0, 3, 0), new Vector3(6, 0, 0) };
 		float[][] half = { new[] { 2.5f, 1f }, new[] { 2.5f, 1.5f } };
 		for (int i = 0; i < 2; i++)
 		{
@@ -386,7 +404,7 @@ public class LevelObjectTests
 			Assert.Equal(new Vector3(half[i][0], 0, half[i][1]), m.vertices[0]);
 			Assert.Equal(new Vector3(-half[i][0], 0, -half[i][1]), m.vertices[1]);
 			Assert.Equal(new Vector2(half[i][0], half[i][1]), m.uv[0]);
-			Assert.Equal(new Vector3(0, 3, 0), blocks[i].transform.position);
+			Assert.Equal(at[i], blocks[i].transform.position);
 		}
 		Assert.Equal(new Vector3(0.5f, 0, 0.5f), Build.Find("BaseObjects/BaseBlock").GetComponent<MeshFilter>().mesh.vertices[0]);
 		Assert.Empty(Engine.errors);
