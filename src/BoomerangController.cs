@@ -278,9 +278,9 @@ public class BoomerangController : MonoBehaviour
         else if (other.tag == "Breakable")
         {
             // Access the block
-            DestructableBlock enemyTemp = other.GetComponent<DestructableBlock>();
+            DestructableBlock blockTemp = other.GetComponent<DestructableBlock>();
             // Tell block to break
-            enemyTemp.breakBlock();
+            blockTemp.breakBlock();
 
             returnBoomerang();
         }
@@ -289,9 +289,9 @@ public class BoomerangController : MonoBehaviour
         else if (other.name ==  "missile(Clone)")
         {
             // Access the missile
-            MissileController enemyTemp = other.GetComponent<MissileController>();
+            MissileController missileTemp = other.GetComponent<MissileController>();
             // Tell Misilse to die
-            enemyTemp.endLifeNow();
+            missileTemp.endLifeNow();
 
             returnBoomerang();
         }
@@ -304,9 +304,9 @@ public class BoomerangController : MonoBehaviour
         else if (other.name ==  "Missile(Clone)")
         {
             // Access the rocket
-            RocketController enemyTemp = other.GetComponent<RocketController>();
+            RocketController rocketTemp = other.GetComponent<RocketController>();
             // Tell Rocket to die
-            enemyTemp.explodeRocket();
+            rocketTemp.explodeRocket();
 
             returnBoomerang();
         }

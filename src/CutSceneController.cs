@@ -1270,13 +1270,13 @@ public class CutSceneController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// This is a typewriter: it returns the first _substringIndex characters of i and reveals at
+	/// This is a typewriter: it returns the first _substringIndex characters of line and reveals at
 	/// most one more character per call. _substringIndex and _currCharDelay are shared by all three
 	/// meshes, so every mesh showing this line shows the same prefix.
 	/// </summary>
-	string textOut(string i, bool HalfSpeed) {
-		if(i == null) {
-			i = "";
+	string textOut(string line, bool HalfSpeed) {
+		if(line == null) {
+			line = "";
 		}
 		string temp = string.Empty;
 		// Player lines use 0.04 s per character and NPC lines 0.02 s. The comparison below is
@@ -1294,18 +1294,18 @@ public class CutSceneController : MonoBehaviour {
 		if(_charDelay < _currCharDelay) {
 			// The timer is reset only when a character is revealed. Once the line is complete, the
 			// timer keeps growing and no further click sounds play.
-			if(_substringIndex < i.Length) {
+			if(_substringIndex < line.Length) {
 				_currCharDelay = 0f;
 				_substringIndex++;
 				playCharSound();
 			}
-			else if(_substringIndex > i.Length) {
-				_substringIndex = i.Length;
+			else if(_substringIndex > line.Length) {
+				_substringIndex = line.Length;
 			}
 		}
 		// At index 0 this returns an empty string. That is why every new line starts blank right
 		// after a press.
-		temp = i.Substring(0, _substringIndex);
+		temp = line.Substring(0, _substringIndex);
 		return temp;
 	}
 	

@@ -210,11 +210,11 @@ public class EnemyController : MonoBehaviour {
 			}
 		}
 		
-		rotatePlayer();
+		rotateEnemy();
 	}
 	
 	
-	void rotatePlayer() {
+	void rotateEnemy() {
 		if(isFacingRight) {
 			target = rightTarget;
 		}

@@ -92,18 +92,18 @@ public class EnemyMiniBossAnimationAudioParticles : EnemyFlierAnimationAudioPart
 	{
 		// Both effects are cloned at the bell and destroyed after 5 seconds; the sound is attached
 		// to the puff so it goes with it.
-		GameObject tempP1 = (GameObject)Instantiate(psPuff.gameObject, trBell.position, Quaternion.identity);
-		GameObject tempP2 = (GameObject)Instantiate(psSparks.gameObject, trBell.position, Quaternion.identity);
-		AudioSource tempAS1 = tempP1.AddComponent<AudioSource>();
+		GameObject tempPuff = (GameObject)Instantiate(psPuff.gameObject, trBell.position, Quaternion.identity);
+		GameObject tempSparks = (GameObject)Instantiate(psSparks.gameObject, trBell.position, Quaternion.identity);
+		AudioSource tempAS = tempPuff.AddComponent<AudioSource>();
 		
 		// SFX
-		tempAS1.volume = 1f * GlobalGameVariables.volSFX / 9;
-		tempAS1.loop = false;
-		tempAS1.clip = sfxExplosion;
-		tempAS1.Play();
+		tempAS.volume = 1f * GlobalGameVariables.volSFX / 9;
+		tempAS.loop = false;
+		tempAS.clip = sfxExplosion;
+		tempAS.Play();
 		
-		Object.Destroy(tempP1, 5);
-		Object.Destroy(tempP2, 5);
+		Object.Destroy(tempPuff, 5);
+		Object.Destroy(tempSparks, 5);
 	}
 	
 	/// <summary>
@@ -157,8 +157,8 @@ public class EnemyMiniBossAnimationAudioParticles : EnemyFlierAnimationAudioPart
 	/// </summary>
 	public void missileSpawnAtBarrel1()
 	{
-		GameObject tempS = (GameObject)Instantiate(psSpawn.gameObject, trNozzle1.position, trBarrel1.rotation);
-		Destroy(tempS, destroyParticleDelay);
+		GameObject tempSpawn = (GameObject)Instantiate(psSpawn.gameObject, trNozzle1.position, trBarrel1.rotation);
+		Destroy(tempSpawn, destroyParticleDelay);
 		
 		GameObject EnMissile = (GameObject)Instantiate(trMissile.gameObject, trBarrel1.position, trBarrel1.rotation);
 		EnMissile.SetActive(true);
@@ -176,8 +176,8 @@ public class EnemyMiniBossAnimationAudioParticles : EnemyFlierAnimationAudioPart
 	public void missileSpawnAtBarrel2()
 	{
 		// The spawn effect here uses Barrel1's rotation, not Barrel2's.
-		GameObject tempS = (GameObject)Instantiate(psSpawn.gameObject, trNozzle2.position, trBarrel1.rotation);
-		Destroy(tempS, destroyParticleDelay);
+		GameObject tempSpawn = (GameObject)Instantiate(psSpawn.gameObject, trNozzle2.position, trBarrel1.rotation);
+		Destroy(tempSpawn, destroyParticleDelay);
 		
 		GameObject EnMissile = (GameObject)Instantiate(trMissile.gameObject, trBarrel2.position, trBarrel2.rotation);
 		EnMissile.SetActive(true);
@@ -195,8 +195,8 @@ public class EnemyMiniBossAnimationAudioParticles : EnemyFlierAnimationAudioPart
 	public void missileSpawnAtBarrel3()
 	{
 		// The spawn effect here uses Barrel1's rotation, not Barrel3's.
-		GameObject tempS = (GameObject)Instantiate(psSpawn.gameObject, trNozzle3.position, trBarrel1.rotation);
-		Destroy(tempS, destroyParticleDelay);
+		GameObject tempSpawn = (GameObject)Instantiate(psSpawn.gameObject, trNozzle3.position, trBarrel1.rotation);
+		Destroy(tempSpawn, destroyParticleDelay);
 		
 		GameObject EnMissile = (GameObject)Instantiate(trMissile.gameObject, trBarrel3.position, trBarrel3.rotation);
 		EnMissile.SetActive(true);

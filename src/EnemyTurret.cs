@@ -70,15 +70,15 @@ public class EnemyTurret : MonoBehaviour
 	/// Builds one missile at a barrel: direction comes from the turret's root yaw, and the collider
 	/// and scale are set before activation.
 	/// </summary>
-	void createMissile(Transform Tr)
+	void createMissile(Transform nozzle)
 	{
 		// Rotate the missle so it is facing the x axis
-		Vector3 missileRot = Tr.eulerAngles;
+		Vector3 missileRot = nozzle.eulerAngles;
 		missileRot.y += 270;
 		
 		
-		GameObject Mis = (GameObject)Instantiate(missile.gameObject, Tr.position, Tr.rotation);
-		MissileController MC = Mis.AddComponent<MissileController>();
+		GameObject newMissile = (GameObject)Instantiate(missile.gameObject, nozzle.position, nozzle.rotation);
+		MissileController MC = newMissile.AddComponent<MissileController>();
 		MC.lifeSpan = missileLife;
 		// A yaw of exactly 0 or 180 matches neither range and only logs an error, so facingRight
 		// stays false.
@@ -98,14 +98,14 @@ public class EnemyTurret : MonoBehaviour
 		MC.sfxFire = sfxFire;
 		MC.sfxBoom = sfxBoom;
 		
-		SphereCollider sc = Mis.AddComponent<SphereCollider>();
+		SphereCollider sc = newMissile.AddComponent<SphereCollider>();
 		sc.isTrigger = true;
 		// The radius is scaled from the collider's default, so 0.8 gives 80 percent of it.
 		sc.radius *= missileColRadius;
 		
-		Mis.transform.eulerAngles = missileRot;
-		Mis.transform.localScale *= missileScale;
-		Mis.SetActive(true);
+		newMissile.transform.eulerAngles = missileRot;
+		newMissile.transform.localScale *= missileScale;
+		newMissile.SetActive(true);
 	}
 	
 	public void fire1()

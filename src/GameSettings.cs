@@ -80,22 +80,21 @@ public class GameSettings : MonoBehaviour {
 			GlobalGameVariables.framerate = 30;
 	}
 
-	public void setAntiAliasing(int Num){
+	public void setAntiAliasing(int antiAliasing){
 		// Option 6 is mapped to 8 samples; every other option number is passed through as the
 		// sample count.
-		if(Num != 6)
-			QualitySettings.antiAliasing = Num;
+		if(antiAliasing != 6)
+			QualitySettings.antiAliasing = antiAliasing;
 		else
 			QualitySettings.antiAliasing = 8;
 	}
 
-	public void setVSync(int Num){
-		QualitySettings.vSyncCount = Num;
+	public void setVSync(int vSyncCount){
+		QualitySettings.vSyncCount = vSyncCount;
 	}
 
-	public void setFullscreen(bool Bool){
-		// The argument is inverted, so passing true switches to windowed mode.
-		Screen.fullScreen = !Bool;
+	public void setFullscreen(bool windowed){
+		Screen.fullScreen = !windowed;
 	}
 
 

@@ -118,9 +118,9 @@ public class HammerController : BoomerangController
         else if (other.tag == "Breakable")
         {
             // Access the block
-            DestructableBlock enemyTemp = other.GetComponent<DestructableBlock>();
+            DestructableBlock blockTemp = other.GetComponent<DestructableBlock>();
             // Tell block to break
-            enemyTemp.breakBlock();
+            blockTemp.breakBlock();
 
             upwardEnergy = upwardEnergyBounce;
             returnHammer();

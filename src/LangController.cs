@@ -11,8 +11,8 @@ public class LangController : MonoBehaviour {
 	Transform trSpanish;
 	Transform trResolution;
 	Transform trX;
-	Transform trUpArrow;
-	Transform trDownArrow;
+	Transform trRightArrow;
+	Transform trLeftArrow;
 	/// <summary>
 	/// Five digit objects per side, index 0 being the ones digit, so values up to 99999 can be
 	/// shown.
@@ -73,8 +73,8 @@ public class LangController : MonoBehaviour {
 		trSpanish = GameObject.Find("Menu/Languages/02 Spanish").transform;
 		trResolution = GameObject.Find("Menu/Resolution").transform;
 		trX = trResolution.Find("x").transform;
-		trUpArrow = trResolution.Find("Buttons/+").transform;
-		trDownArrow = trResolution.Find("Buttons/-").transform;
+		trRightArrow = trResolution.Find("Buttons/+").transform;
+		trLeftArrow = trResolution.Find("Buttons/-").transform;
 		trContinue = GameObject.Find("Continue Object/Continue").transform;
 		
 		trResoWidth[0] = trResolution.Find("width/1s").transform;
@@ -679,26 +679,26 @@ public class LangController : MonoBehaviour {
 		{
 			if(Input.GetKey(GlobalGameVariables.P1Right) || Input.GetKey(GlobalGameVariables.P2Right))
 			{
-				trUpArrow.renderer.material.mainTexture = LST.texRArrow;
+				trRightArrow.renderer.material.mainTexture = LST.texRArrow;
 			}
 			else
 			{
-				trUpArrow.renderer.material.mainTexture = LST.texRArrowBlur;
+				trRightArrow.renderer.material.mainTexture = LST.texRArrowBlur;
 			}
 			
 			if(Input.GetKey(GlobalGameVariables.P1Left) || Input.GetKey(GlobalGameVariables.P2Left))
 			{
-				trDownArrow.renderer.material.mainTexture = LST.texLArrow;
+				trLeftArrow.renderer.material.mainTexture = LST.texLArrow;
 			}
 			else
 			{
-				trDownArrow.renderer.material.mainTexture = LST.texLArrowBlur;
+				trLeftArrow.renderer.material.mainTexture = LST.texLArrowBlur;
 			}
 		}
 		else
 		{
-			trUpArrow.renderer.material.mainTexture = LST.texRArrowBlur;
-			trDownArrow.renderer.material.mainTexture = LST.texLArrowBlur;
+			trRightArrow.renderer.material.mainTexture = LST.texRArrowBlur;
+			trLeftArrow.renderer.material.mainTexture = LST.texLArrowBlur;
 			
 		}
 		

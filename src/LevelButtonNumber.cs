@@ -183,15 +183,15 @@ public class LevelButtonNumber : MonoBehaviour
 	/// </summary>
 	public int[] positionToLevel()
 	{
-		float[] _Float 		= new float[2];
-		_Float[0] 	= (Mathf.Abs(transform.localPosition.y) / _offsetY) + 1;
-		_Float[1] 	= (transform.localPosition.x / _offsetX) + 1;
+		float[] rowColumnFloat 		= new float[2];
+		rowColumnFloat[0] 	= (Mathf.Abs(transform.localPosition.y) / _offsetY) + 1;
+		rowColumnFloat[1] 	= (transform.localPosition.x / _offsetX) + 1;
 		
-		int[] _array = new int[2];
-		_array[0] 	= (int)_Float[0];
-		_array[1] 	= (int)_Float[1];
+		int[] rowColumn = new int[2];
+		rowColumn[0] 	= (int)rowColumnFloat[0];
+		rowColumn[1] 	= (int)rowColumnFloat[1];
 		
-		return _array;
+		return rowColumn;
 	}
 	/// <summary>
 	/// Maps (row, column) to a level number 1 to 33. Rows have 4, 4, 2, 4, 4, 4, 6 and 5 cells; any
@@ -328,21 +328,21 @@ public class LevelButtonNumber : MonoBehaviour
 	/// Splits a score into digits, least significant first: 1234 becomes [4,3,2,1,0], matching
 	/// _score1[0] as the units digit.
 	/// </summary>
-	private int[] scoreIntToArray(int Index)
+	private int[] scoreIntToArray(int score)
 	{
-		if(Index > _maxScore)
+		if(score > _maxScore)
 		{
-			Index = _maxScore;
+			score = _maxScore;
 		}
-		int[] Temp = new int[5];
+		int[] digits = new int[5];
 		
-		for (int i = 0; i < Temp.Length; i++) 
+		for (int i = 0; i < digits.Length; i++) 
 		{
-			Temp[i] = Index%10;
-			Index /= 10;
+			digits[i] = score%10;
+			score /= 10;
 		}
 		
-		return Temp;
+		return digits;
 	}
 	
 	void Update()

@@ -85,16 +85,16 @@ public class MissileController : MonoBehaviour
 				PlayerController PC = other.GetComponent<PlayerController>();
 				if (PC.numOfShields == 0) // If the character is hit with no armor
 				{
-					GameObject temp1, temp2, temp3;
-					temp1 = (GameObject)Instantiate(explosion.gameObject, transform.position, explosion.transform.rotation);
-					temp3 = (GameObject)Instantiate(sparks.gameObject, transform.position, explosion.transform.rotation);
-					temp2 = (GameObject)Instantiate(explosionWave.gameObject, transform.position, explosion.transform.rotation);
+					GameObject tempExplosion, tempWave, tempSparks;
+					tempExplosion = (GameObject)Instantiate(explosion.gameObject, transform.position, explosion.transform.rotation);
+					tempSparks = (GameObject)Instantiate(sparks.gameObject, transform.position, explosion.transform.rotation);
+					tempWave = (GameObject)Instantiate(explosionWave.gameObject, transform.position, explosion.transform.rotation);
 					
 					createSound(sfxBoom);
 					
-					Destroy(temp1, particleLife);
-					Destroy(temp2, particleLife);
-					Destroy(temp3, particleLife);						
+					Destroy(tempExplosion, particleLife);
+					Destroy(tempWave, particleLife);
+					Destroy(tempSparks, particleLife);						
 					
 					PC.myState = PlayerController.PlayerState.KO;
 				}

@@ -90,12 +90,12 @@ public class ObjectReplacement : MonoBehaviour {
     	mesh.uv = uv;
 	}
 
-	void findObjectsToReplace(Transform Object){
+	void findObjectsToReplace(Transform parent){
 		
 		//updated to retrieve inside child
 		//using get component in children 
 
-		Transform[] allObjectsInObject = Object.GetComponentsInChildren<Transform>(); 
+		Transform[] allObjectsInObject = parent.GetComponentsInChildren<Transform>(); 
 		
 		// GetComponentsInChildren includes the parent itself and nested children at every depth.
 		foreach(Transform tt in allObjectsInObject){

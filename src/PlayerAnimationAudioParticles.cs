@@ -347,9 +347,9 @@ public class PlayerAnimationAudioParticles : MonoBehaviour {
 
     public void playRightFootstepGrass () {
         audio.PlayOneShot(footstepGrass);
-        ParticleSystem jumpPartTemp = Instantiate(particleRun, footR.position, Quaternion.Euler(180, 0, 0)) as ParticleSystem;
-        jumpPartTemp.gameObject.SetActive(true);
-        Destroy(jumpPartTemp.gameObject, particleLife);
+        ParticleSystem partTemp = Instantiate(particleRun, footR.position, Quaternion.Euler(180, 0, 0)) as ParticleSystem;
+        partTemp.gameObject.SetActive(true);
+        Destroy(partTemp.gameObject, particleLife);
     }
 
     public void playLeftFootstepGrass () {
@@ -387,9 +387,9 @@ public class PlayerAnimationAudioParticles : MonoBehaviour {
             ParticleSystem partTemp = Instantiate(particleRun, footL.position, Quaternion.Euler(180, 0, 0)) as ParticleSystem;
             partTemp.gameObject.SetActive(true);
             Destroy(partTemp.gameObject, particleLife);
-            ParticleSystem jumpPartTemp = Instantiate(particleRun, footR.position, Quaternion.Euler(180, 0, 0)) as ParticleSystem;
-            jumpPartTemp.gameObject.SetActive(true);
-            Destroy(jumpPartTemp.gameObject, particleLife);
+            ParticleSystem runPartTemp = Instantiate(particleRun, footR.position, Quaternion.Euler(180, 0, 0)) as ParticleSystem;
+            runPartTemp.gameObject.SetActive(true);
+            Destroy(runPartTemp.gameObject, particleLife);
         }
         // Not an else: if both landing flags are set in the same frame, both sets of sounds and
         // effects play.
@@ -398,9 +398,9 @@ public class PlayerAnimationAudioParticles : MonoBehaviour {
             ParticleSystem partTemp = Instantiate(particleRun, footL.position, Quaternion.Euler(180, 0, 0)) as ParticleSystem;
             partTemp.gameObject.SetActive(true);
             Destroy(partTemp.gameObject, particleLife);
-            ParticleSystem jumpPartTemp = Instantiate(particleRun, footR.position, Quaternion.Euler(180, 0, 0)) as ParticleSystem;
-            jumpPartTemp.gameObject.SetActive(true);
-            Destroy(jumpPartTemp.gameObject, particleLife);
+            ParticleSystem runPartTemp = Instantiate(particleRun, footR.position, Quaternion.Euler(180, 0, 0)) as ParticleSystem;
+            runPartTemp.gameObject.SetActive(true);
+            Destroy(runPartTemp.gameObject, particleLife);
             ParticleSystem landingPartTemp = Instantiate(particleLanding, player.position, Quaternion.Euler(180, 0, 0)) as ParticleSystem;
             landingPartTemp.gameObject.SetActive(true);
             Destroy(landingPartTemp.gameObject, particleLife);
@@ -433,16 +433,16 @@ public class PlayerAnimationAudioParticles : MonoBehaviour {
         {
             if (PC.myState == PlayerController.PlayerState.KO)
             {
-                ParticleSystem partTemp = Instantiate(particleJumpTrail, player.position, Quaternion.Euler(180, 0, 0)) as ParticleSystem;
-                partTemp.gameObject.SetActive(true);
+                ParticleSystem jumpTrailPartTemp = Instantiate(particleJumpTrail, player.position, Quaternion.Euler(180, 0, 0)) as ParticleSystem;
+                jumpTrailPartTemp.gameObject.SetActive(true);
                 // Parenting to the ribs and zeroing the local position makes the trail follow the
                 // falling body instead of staying where it spawned.
-                partTemp.transform.parent = ribs;
-                partTemp.transform.localPosition = Vector3.zero;
-                Destroy(partTemp.gameObject, particleJumpTrailParticleLife);
-                ParticleSystem jumpPartTemp = Instantiate(particlePlayerKO, ribs.position, particlePlayerKO.transform.rotation) as ParticleSystem;
-                jumpPartTemp.gameObject.SetActive(true);
-                Destroy(jumpPartTemp.gameObject, particleLife);
+                jumpTrailPartTemp.transform.parent = ribs;
+                jumpTrailPartTemp.transform.localPosition = Vector3.zero;
+                Destroy(jumpTrailPartTemp.gameObject, particleJumpTrailParticleLife);
+                ParticleSystem koPartTemp = Instantiate(particlePlayerKO, ribs.position, particlePlayerKO.transform.rotation) as ParticleSystem;
+                koPartTemp.gameObject.SetActive(true);
+                Destroy(koPartTemp.gameObject, particleLife);
             }
             particleKOCreated = true;
         }

@@ -133,11 +133,11 @@ public class RocketController : MonoBehaviour
 		trExplosion.audio.Play();
 		
 		// Particles
-		GameObject tempP1 = (GameObject)Instantiate(puff.gameObject, trParticlePoint.position, Quaternion.identity);
-		tempP1.AddComponent<DestroyDelay>().lifeSpan = 2;
+		GameObject tempPuff = (GameObject)Instantiate(puff.gameObject, trParticlePoint.position, Quaternion.identity);
+		tempPuff.AddComponent<DestroyDelay>().lifeSpan = 2;
 		
-		GameObject tempP2 = (GameObject)Instantiate(sparks.gameObject, trParticlePoint.position, Quaternion.identity);
-		tempP2.AddComponent<DestroyDelay>().lifeSpan = 2;
+		GameObject tempSparks = (GameObject)Instantiate(sparks.gameObject, trParticlePoint.position, Quaternion.identity);
+		tempSparks.AddComponent<DestroyDelay>().lifeSpan = 2;
 		
 		exploded = true;
 	}

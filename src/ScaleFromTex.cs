@@ -44,20 +44,20 @@ public class ScaleFromTex : MonoBehaviour
                 // Widens the bubble by shifting its vertices, using the red vertex colour as a
                 // left/right mask: red of 0.5 or more moves left by 5, red below 0.5 moves right
                 // by 8.5. The mesh must have vertex colours.
-                Mesh MEsh = GetComponent<MeshFilter>().mesh;
-                Vector3[] verts = MEsh.vertices;
+                Mesh mesh = GetComponent<MeshFilter>().mesh;
+                Vector3[] verts = mesh.vertices;
                 Color[] cols = new Color[verts.Length];
                     for (int i = 0; i < verts.Length; i++)
                     {
-                        if (MEsh.colors[i].r >= 0.5f)
+                        if (mesh.colors[i].r >= 0.5f)
                         {
                             verts[i].x -= 5f;
-                        } else if (MEsh.colors[i].r < 0.5f)
+                        } else if (mesh.colors[i].r < 0.5f)
                         {
                             verts[i].x += 8.5f;
                         }
                     }
-                    MEsh.vertices = verts;
+                    mesh.vertices = verts;
                     transform.eulerAngles = new Vector3(0, 180, 0);
                     transform.localScale = new Vector3(_scaleFactor, 1, 1) * _scale;
                     // z is 1, one unit behind the text at z 0, so the text draws over the bubble.

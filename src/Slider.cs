@@ -84,11 +84,11 @@ public class Slider : MonoBehaviour {
 			switch(myDirection)
 			{
 			case ScrollDirection.Left:
-				newPos.x = lerp(newPos.x, nInitHorPos, nTargetHorPos, nScrollSpeed, nHorDist);
+				newPos.x = scrollAndWrap(newPos.x, nInitHorPos, nTargetHorPos, nScrollSpeed, nHorDist);
 				break;
 				
 			case ScrollDirection.Down:
-				newPos.y = lerp(newPos.y, nInitVerPos, nTargetVerPos, nScrollSpeed, nVerDist);
+				newPos.y = scrollAndWrap(newPos.y, nInitVerPos, nTargetVerPos, nScrollSpeed, nVerDist);
 				break;
 			}
 		}
@@ -100,7 +100,7 @@ public class Slider : MonoBehaviour {
 	/// Slides down at Speed per second, and once at or past Target jumps back up by Distance. With
 	/// init 0 and target -32, a frame reaching -32.1 wraps to -0.1, so the remainder carries over.
 	/// </summary>
-	float lerp(float Curr, float Init, float Target, float Speed, float Distance)
+	float scrollAndWrap(float Curr, float Init, float Target, float Speed, float Distance)
 	{
 		if (Curr > Target)
 		{

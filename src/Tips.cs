@@ -11,12 +11,8 @@ public class Tips : MonoBehaviour
 		
 	private int langIndex;
 	private float controlsResetHoldTime, scoreResetHoldTime;
-	/// <summary>
-	/// In each language, the resetControls text names F5 and scores, while the resetScores text
-	/// names F4 and controls.
-	/// </summary>
-	private string[] resetControls = new string[3],
-					 resetScores = new string[3];
+	private string[] resetScores = new string[3],
+					 resetControls = new string[3];
 	/// <summary>
 	/// Hold time in seconds, which matches the 3 seconds given in the tip texts.
 	/// </summary>
@@ -53,14 +49,14 @@ public class Tips : MonoBehaviour
 			langIndex = 2;
 		}
 		
-		resetControls[0] = "Hold 'F5' for 3 seconds to reset scores to zero.";
-		resetScores[0] = "Hold 'F4' for 3 seconds to reset controls to default.";
+		resetScores[0] = "Hold 'F5' for 3 seconds to reset scores to zero.";
+		resetControls[0] = "Hold 'F4' for 3 seconds to reset controls to default.";
 		
-		resetControls[1] = "Segure 'F5' durante 3 segundos para zerar a pontuação.";
-		resetScores[1] = "Segure 'F4' durante 3 segundos para voltar os controles ao modo padrão.";
+		resetScores[1] = "Segure 'F5' durante 3 segundos para zerar a pontuação.";
+		resetControls[1] = "Segure 'F4' durante 3 segundos para voltar os controles ao modo padrão.";
 		
-		resetControls[2] = "Pulse 'F5' por 3 segundos para restablecer a cero las puntuaciones.";
-		resetScores[2] = "Pulse 'F4' por 3 segundos para volver los controles para modo predeterminado.";
+		resetScores[2] = "Pulse 'F5' por 3 segundos para restablecer a cero las puntuaciones.";
+		resetControls[2] = "Pulse 'F4' por 3 segundos para volver los controles para modo predeterminado.";
 	}
 	
 	
@@ -118,10 +114,10 @@ public class Tips : MonoBehaviour
 		{
 			if (popupIndex == 0)
 			{
-				tmText.text = resetControls[langIndex]; 	//Change Text
+				tmText.text = resetScores[langIndex]; 	//Change Text
 			} else if (popupIndex == 1)
 			{
-				tmText.text = resetScores[langIndex];	//Change Text
+				tmText.text = resetControls[langIndex];	//Change Text
 			}
 		}
 							
