@@ -287,9 +287,8 @@ public class CutSceneController : MonoBehaviour {
 			break;
 		}
 		credits = GameObject.Find("Credits");
-		// The integer setting is cast to float before dividing, so the steps are not cut to whole
-		// numbers. A setting of 9 gives 0.3, a setting of 3 gives 0.1, and 0 mutes the music.
-		audio.volume = 0.3f * (float)GlobalGameVariables.volMusic/9.0f;
+		// A setting of 9 gives 0.3, a setting of 3 gives 0.1, and 0 mutes the music.
+		audio.volume = 0.3f * GlobalGameVariables.volMusic/9.0f;
 	}
 	
 	// Update is called once per frame
@@ -1278,7 +1277,6 @@ public class CutSceneController : MonoBehaviour {
 		if(line == null) {
 			line = "";
 		}
-		string temp = string.Empty;
 		// Player lines use 0.04 s per character and NPC lines 0.02 s. The comparison below is
 		// strict, so at 60 fps (about 0.0167 s per frame) the player rate is about 20 characters
 		// per second and the NPC rate about 30.
@@ -1305,8 +1303,7 @@ public class CutSceneController : MonoBehaviour {
 		}
 		// At index 0 this returns an empty string. That is why every new line starts blank right
 		// after a press.
-		temp = line.Substring(0, _substringIndex);
-		return temp;
+		return line.Substring(0, _substringIndex);
 	}
 	
 	/// <summary>
@@ -1321,7 +1318,7 @@ public class CutSceneController : MonoBehaviour {
 		source.playOnAwake = false;
 		source.loop = false;
 		// A volSFX setting of 9 gives full volume, 4.5 gives 0.5, and 0 is silent.
-		source.volume = 1.0f * (float)GlobalGameVariables.volSFX/9f;
+		source.volume = 1.0f * GlobalGameVariables.volSFX/9f;
 		source.clip = sfxChar;
 		source.Play();
 		DestroyDelay destDelay = GO.AddComponent<DestroyDelay>();

@@ -54,9 +54,7 @@ public class DestructionTimer : MonoBehaviour {
 		}
 		
 		float runningTime = Time.time - lastTimeChecked;
-		float speed = runningTime;
-		speed = Mathf.Clamp(speed, 0, 10);
-		return speed;
+		return Mathf.Clamp(runningTime, 0, 10);
 	}
 	
 	private void OnTriggerEnter(Collider other){

@@ -228,8 +228,7 @@ public class EnemyController : MonoBehaviour {
     	enemyObj.rotation = Quaternion.Slerp(enemyObj.rotation, enemyRotation, enemyRotDamping * Time.deltaTime);
 		
 		
-		Vector3 enemyObjEulerAngles = new Vector3(270, enemyObj.eulerAngles.y, enemyObj.eulerAngles.z);
-		enemyObj.eulerAngles = enemyObjEulerAngles;
+		enemyObj.eulerAngles = new Vector3(270, enemyObj.eulerAngles.y, enemyObj.eulerAngles.z);
 	}
 	
 	

@@ -379,8 +379,7 @@ public static class GlobalGameVariables{
 
 		// The language is stored as 0, 1 or 2 in enum order; anything past Brazilian Portuguese is
 		// saved as 2.
-		int tempLanguage = (GlobalGameVariables.selectedLanguage == Language.English)? 0 : (GlobalGameVariables.selectedLanguage == Language.BrazilianPortuguese)? 1 : 2;
-		PlayerPrefs.SetInt("Language", tempLanguage);
+		PlayerPrefs.SetInt("Language", (GlobalGameVariables.selectedLanguage == Language.English)? 0 : (GlobalGameVariables.selectedLanguage == Language.BrazilianPortuguese)? 1 : 2);
 	}
 
 	public static void SaveOptions(){
@@ -422,12 +421,9 @@ public static class GlobalGameVariables{
 			PlayerPrefs.SetInt("TwoPlayerP2GameScores" + i.ToString(), twoPlayerP2GameScores[i]);
 		}
 
-		int tempShowCutScenesInt = (showCutScenes)? 1 : 0;
-		PlayerPrefs.SetInt("ShowCutscenes", tempShowCutScenesInt);
-		int tempBeenFinished = (gameHasBeenCompleted)? 1 : 0;
-		PlayerPrefs.SetInt("GameHasBeenCompleted", tempBeenFinished);
-		int tempDaliaInt = (bPlayAsDalia)? 1 : 0;
-		PlayerPrefs.SetInt("PlayAsDalia", tempDaliaInt);
+		PlayerPrefs.SetInt("ShowCutscenes", showCutScenes? 1 : 0);
+		PlayerPrefs.SetInt("GameHasBeenCompleted", gameHasBeenCompleted? 1 : 0);
+		PlayerPrefs.SetInt("PlayAsDalia", bPlayAsDalia? 1 : 0);
 		PlayerPrefs.SetInt("HighestLevelReachedIndex", highestLevelReachedIndex);
 		PlayerPrefs.SetInt("HighestLevelReached0", highestLevelReached[0]);
 		PlayerPrefs.SetInt("HighestLevelReached1", highestLevelReached[1]);
@@ -435,8 +431,7 @@ public static class GlobalGameVariables{
 	}
 
 	public static void SaveCharacterSelection(){
-		int tempDaliaInt = (bPlayAsDalia)? 1 : 0;
-		PlayerPrefs.SetInt("PlayAsDalia", tempDaliaInt);
+		PlayerPrefs.SetInt("PlayAsDalia", bPlayAsDalia? 1 : 0);
 	}
 
 
@@ -470,10 +465,8 @@ public static class GlobalGameVariables{
 			QualitySettings.vSyncCount = vSync;
 			Screen.SetResolution(resolution.width, resolution.height, fullscreen);
 			Application.targetFrameRate = framerate;
-			// The default argument also assigns 9 to the field before the lookup, so the field
-			// ends up 9 whenever no value was stored.
-			volMusic = PlayerPrefs.GetInt("Music Vol", volMusic = 9);
-			volSFX = PlayerPrefs.GetInt("SFX Vol", volSFX = 9);
+			volMusic = PlayerPrefs.GetInt("Music Vol", 9);
+			volSFX = PlayerPrefs.GetInt("SFX Vol", 9);
 			InputController.useDefault = (PlayerPrefs.GetInt("UseDefaultKeybind", 1) == 1)? true : false;
 			// With default bindings on, the stored keys are skipped and the current fields are
 			// kept.
@@ -502,14 +495,11 @@ public static class GlobalGameVariables{
 				twoPlayerP1GameScores[i] = PlayerPrefs.GetInt("TwoPlayerP1GameScores" + i.ToString(), twoPlayerP1GameScores[i]);
 				twoPlayerP2GameScores[i] = PlayerPrefs.GetInt("TwoPlayerP2GameScores" + i.ToString(), twoPlayerP2GameScores[i]);
 			}
-			int tempShowCutScenesInt = PlayerPrefs.GetInt("ShowCutscenes", 1);
-			showCutScenes = (tempShowCutScenesInt == 1)? true : false;
-			int tempBeenFinished = PlayerPrefs.GetInt("GameHasBeenCompleted", 0);
+			showCutScenes = (PlayerPrefs.GetInt("ShowCutscenes", 1) == 1)? true : false;
 			// Any nonzero stored value counts as completed, while the cutscene and character flags
 			// need exactly 1.
-			gameHasBeenCompleted = (tempBeenFinished == 0)? false : true;
-			int tempDaliaInt = PlayerPrefs.GetInt("PlayAsDalia", 1);
-			bPlayAsDalia = (tempDaliaInt == 1)? true : false;
+			gameHasBeenCompleted = (PlayerPrefs.GetInt("GameHasBeenCompleted", 0) == 0)? false : true;
+			bPlayAsDalia = (PlayerPrefs.GetInt("PlayAsDalia", 1) == 1)? true : false;
 			highestLevelReachedIndex = PlayerPrefs.GetInt("HighestLevelReachedIndex", highestLevelReachedIndex);
 			highestLevelReached[0] = PlayerPrefs.GetInt("HighestLevelReached0", highestLevelReached[0]);
 			highestLevelReached[1] = PlayerPrefs.GetInt("HighestLevelReached1", highestLevelReached[1]);

@@ -812,10 +812,7 @@ public class InGameGUI : MonoBehaviour {
     /// frozen remaining time during the tally even while timer() is called with countdown digits.
     /// </summary>
     private int timeToAddToScore() {
-		int sec1s100s = lastTime[0] * 100;
-		int sec1s10s = lastTime[1] * 10;
-		int sec1s1s = lastTime[2];
-		return sec1s1s + sec1s10s + sec1s100s;
+		return lastTime[2] + lastTime[1] * 10 + lastTime[0] * 100;
     }
 
     private void addLevelScores() {

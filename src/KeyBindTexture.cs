@@ -108,10 +108,9 @@ public class KeyBindTexture : MonoBehaviour
 	/// </summary>
 	private Texture2D getTex(KeyCode Key)
 	{
-		Texture2D T = null;
 		// Any key not listed falls through to MMA.chars[95], so chars must hold at least 96
 		// entries and the last is the catch-all icon.
-		T = 
+		return 
 			(Key == KeyCode.A)? 				MMA.chars[0]: 
 			(Key == KeyCode.B)? 				MMA.chars[1]: 
 			(Key == KeyCode.C)? 				MMA.chars[2]: 
@@ -221,6 +220,5 @@ public class KeyBindTexture : MonoBehaviour
 			(Key == KeyCode.Joystick1Button8)? 	MMA.chars[93]: 
 			(Key == KeyCode.Joystick1Button9)? 	MMA.chars[94]: 
 			MMA.chars[95];
-		return T;
 	}
 }

@@ -91,8 +91,6 @@ public class LevelButtonArray : MonoBehaviour
 	/// </summary>
 	private int[] _btnsToCreate(int Act)
 	{
-		int[] r = new int[2];
-		
 		if(GlobalGameVariables.highestLevelReached[0] < 1)
 		{
 			GlobalGameVariables.highestLevelReached[0] = 1;
@@ -102,7 +100,7 @@ public class LevelButtonArray : MonoBehaviour
 			GlobalGameVariables.highestLevelReached[1] = 1;
 		}
 		
-		r = GlobalGameVariables.highestLevelReached;
+		int[] r = GlobalGameVariables.highestLevelReached;
 		
 		// The logged limits are per-row capacities: 4 for these rows, 2 for row 2, 6 for row 6, 5
 		// for row 7. Exceeding them only logs; the buttons are still created.

@@ -42,10 +42,7 @@ public class ObjectReplacement : MonoBehaviour {
 	//returns a clone of the mesh in the position provided
 	Transform newBlock(Vector3 NewPosition){
 
-		Transform newBlock = (Transform)Instantiate(baseBlock.transform,NewPosition,baseBlock.rotation);
-
-
-		return newBlock;
+		return (Transform)Instantiate(baseBlock.transform,NewPosition,baseBlock.rotation);
 	}
 
 	/// <summary>

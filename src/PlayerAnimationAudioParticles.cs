@@ -277,44 +277,36 @@ public class PlayerAnimationAudioParticles : MonoBehaviour {
             PC.numOfBoomerangs--;
             // A 180 degree yaw turns the copy to face right. The held model is cloned, so the copy
             // keeps its current pose and components.
-            Vector3 rot = new Vector3(0, 180, 0);
-            GameObject tempBoomerang = Instantiate(boomerang.gameObject, handR.position, Quaternion.Euler(rot)) as GameObject;
+            GameObject tempBoomerang = Instantiate(boomerang.gameObject, handR.position, Quaternion.Euler(0, 180, 0)) as GameObject;
             tempBoomerang.gameObject.SetActive(true);
             // Only the held model is hidden here; equipWeapon shows it again the next frame if any
             // boomerangs remain.
             boomerang.gameObject.SetActive(false);
-            BoomerangController projectileRight = tempBoomerang.GetComponent<BoomerangController>();
-            projectileRight.thrownRight = true;
+            tempBoomerang.GetComponent<BoomerangController>().thrownRight = true;
         }
         else if (PC.isFacingLeft) {
             PC.numOfBoomerangs--;
-            Vector3 rot = new Vector3(0, 0, 0);
-            GameObject tempBoomerang = Instantiate(boomerang.gameObject, handR.position, Quaternion.Euler(rot)) as GameObject;
+            GameObject tempBoomerang = Instantiate(boomerang.gameObject, handR.position, Quaternion.Euler(0, 0, 0)) as GameObject;
             tempBoomerang.gameObject.SetActive(true);
             boomerang.gameObject.SetActive(false);
-            BoomerangController projectileLeft = tempBoomerang.GetComponent<BoomerangController>();
-            projectileLeft.thrownLeft = true;
+            tempBoomerang.GetComponent<BoomerangController>().thrownLeft = true;
         }
     }
 
     public void projectileHammer () {
         if (PC.isFacingRight) {
             PC.numOfHammers--;
-            Vector3 rot = new Vector3(0, 180, 0);
-            GameObject tempHammer = Instantiate(hammer.gameObject, handR.position, Quaternion.Euler(rot)) as GameObject;
+            GameObject tempHammer = Instantiate(hammer.gameObject, handR.position, Quaternion.Euler(0, 180, 0)) as GameObject;
             tempHammer.gameObject.SetActive(true);
             hammer.gameObject.SetActive(false);
-            HammerController hammerRight = tempHammer.GetComponent<HammerController>();
-            hammerRight.thrownRight = true;
+            tempHammer.GetComponent<HammerController>().thrownRight = true;
         }
         else if (PC.isFacingLeft) {
             PC.numOfHammers--;
-            Vector3 rot = new Vector3(0, 0, 0);
-            GameObject tempHammer = Instantiate(hammer.gameObject, handR.position, Quaternion.Euler(rot)) as GameObject;
+            GameObject tempHammer = Instantiate(hammer.gameObject, handR.position, Quaternion.Euler(0, 0, 0)) as GameObject;
             tempHammer.gameObject.SetActive(true);
             hammer.gameObject.SetActive(false);
-            HammerController hammerLeft = tempHammer.GetComponent<HammerController>();
-            hammerLeft.thrownLeft = true;
+            tempHammer.GetComponent<HammerController>().thrownLeft = true;
         }
     }
 

@@ -25,11 +25,7 @@ public class RW_Config : MonoBehaviour
                 text = reader.ReadLine(); 
                 if (text == null)
                     break;
-                string[] entries = new string[2];
-                for (int j = 0; j < 2; j++)
-                {
-                    entries = text.Split(","[0]); 
-                }
+                string[] entries = text.Split(","[0]);
 
                 Debug.Log(text);
 

@@ -46,7 +46,6 @@ public class ScaleFromTex : MonoBehaviour
                 // by 8.5. The mesh must have vertex colours.
                 Mesh mesh = GetComponent<MeshFilter>().mesh;
                 Vector3[] verts = mesh.vertices;
-                Color[] cols = new Color[verts.Length];
                     for (int i = 0; i < verts.Length; i++)
                     {
                         if (mesh.colors[i].r >= 0.5f)
