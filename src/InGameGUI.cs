@@ -315,20 +315,20 @@ public class InGameGUI : MonoBehaviour {
         trP2Score10000s.renderer.material.mainTexture = num[(GlobalGameVariables.nP2Score / 10000) % 10];
 	}
 	private void scoreAddController() {
-        int P1BadgeScore = P1C.numOfBadges * 5;
-        int P1BoomerangScore = P1C.numOfBoomerangs * 80;
-        int P1HammerScore = P1C.numOfHammers * 75;
-        int P1ShieldScore = P1C.numOfShields * 60;
-        int P1BonusScore = P1C.bonusScore * 100;
+        int P1BadgeScore = P1C.numOfBadges * badgePoints;
+        int P1BoomerangScore = P1C.numOfBoomerangs * boomerangPoints;
+        int P1HammerScore = P1C.numOfHammers * hammerPoints;
+        int P1ShieldScore = P1C.numOfShields * shieldPoints;
+        int P1BonusScore = P1C.bonusScore * bonusPoints;
         // Preview of what this level will add: remaining time not yet paid plus item values at the
         // same rates the tally uses (badge 5, boomerang 80, hammer 75, shield 60, bonus 100). For
         // example 45 s, 2 badges and 1 hammer give 45 + 10 + 75 = 130.
         P1AddScore = timeToAddToScore() - nP1ScoreOffset + P1BadgeScore + P1BoomerangScore + P1HammerScore + P1ShieldScore + P1BonusScore;
-        int P2BadgeScore = P2C.numOfBadges * 5;
-        int P2BoomerangScore = P2C.numOfBoomerangs * 80;
-        int P2HammerScore = P2C.numOfHammers * 75;
-        int P2ShieldScore = P2C.numOfShields * 60;
-        int P2BonusScore = P2C.bonusScore * 100;
+        int P2BadgeScore = P2C.numOfBadges * badgePoints;
+        int P2BoomerangScore = P2C.numOfBoomerangs * boomerangPoints;
+        int P2HammerScore = P2C.numOfHammers * hammerPoints;
+        int P2ShieldScore = P2C.numOfShields * shieldPoints;
+        int P2BonusScore = P2C.bonusScore * bonusPoints;
         P2AddScore = timeToAddToScore() - nP2ScoreOffset + P2BadgeScore + P2BoomerangScore + P2HammerScore + P2ShieldScore + P2BonusScore;
 		// A KO player earns nothing, and after a skipped tally the preview is held at zero;
 		// negatives are clamped so the digit lookup below stays in range.
@@ -640,17 +640,17 @@ public class InGameGUI : MonoBehaviour {
             if (!PCam.P1KO && bP1AddTimeScore) {
                 if (P1C.bonusScore > 0) {
 					if (GlobalGameVariables.b2PlayerGame)
-						GlobalGameVariables.twoPlayerP1GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += (P1C.bonusScore * 100);
+						GlobalGameVariables.twoPlayerP1GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += (P1C.bonusScore * bonusPoints);
 					else
-						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += (P1C.bonusScore * 100);
-					GlobalGameVariables.nP1Score += (P1C.bonusScore * 100);
+						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += (P1C.bonusScore * bonusPoints);
+					GlobalGameVariables.nP1Score += (P1C.bonusScore * bonusPoints);
                     P1C.bonusScore = 0;
                 } else if (P1C.numOfBadges > 0) {
 					if (GlobalGameVariables.b2PlayerGame)
-						GlobalGameVariables.twoPlayerP1GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 5;
+						GlobalGameVariables.twoPlayerP1GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += badgePoints;
 					else
-						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 5;
-					GlobalGameVariables.nP1Score += 5;
+						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += badgePoints;
+					GlobalGameVariables.nP1Score += badgePoints;
                     P1C.numOfBadges--;
                     // The star burst fires when the last item of a kind is consumed, placed on
                     // that item's HUD icon and moved to the GUI layer so the GUI camera renders
@@ -661,10 +661,10 @@ public class InGameGUI : MonoBehaviour {
                     }
                 } else if (P1C.numOfShields > 0) {
 					if (GlobalGameVariables.b2PlayerGame)
-						GlobalGameVariables.twoPlayerP1GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 60;
+						GlobalGameVariables.twoPlayerP1GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += shieldPoints;
 					else
-						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 60;
-					GlobalGameVariables.nP1Score += 60;
+						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += shieldPoints;
+					GlobalGameVariables.nP1Score += shieldPoints;
                     P1C.numOfShields--;
                     if (P1C.numOfShields == 0) {
                         GameObject instance = Instantiate(particleStars.gameObject, trP1Shield.position, particleStars.transform.rotation) as GameObject;
@@ -672,10 +672,10 @@ public class InGameGUI : MonoBehaviour {
                     }
                 } else if (P1C.numOfBoomerangs > 0) {
 					if (GlobalGameVariables.b2PlayerGame)
-						GlobalGameVariables.twoPlayerP1GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 80;
+						GlobalGameVariables.twoPlayerP1GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += boomerangPoints;
 					else
-						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 80;
-					GlobalGameVariables.nP1Score += 80;
+						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += boomerangPoints;
+					GlobalGameVariables.nP1Score += boomerangPoints;
                     P1C.numOfBoomerangs--;
                     if (P1C.numOfBoomerangs == 0) {
                         GameObject instance = Instantiate(particleStars.gameObject, trP1Boomerang.position, particleStars.transform.rotation) as GameObject;
@@ -683,10 +683,10 @@ public class InGameGUI : MonoBehaviour {
                     }
                 } else if (P1C.numOfHammers > 0) {
 					if (GlobalGameVariables.b2PlayerGame)
-						GlobalGameVariables.twoPlayerP1GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 75;
+						GlobalGameVariables.twoPlayerP1GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += hammerPoints;
 					else
-						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 75;
-					GlobalGameVariables.nP1Score += 75;
+						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += hammerPoints;
+					GlobalGameVariables.nP1Score += hammerPoints;
                     P1C.numOfHammers--;
                     if (P1C.numOfHammers == 0) {
                         GameObject instance = Instantiate(particleStars.gameObject, trP1Hammer.position, particleStars.transform.rotation) as GameObject;
@@ -723,17 +723,17 @@ public class InGameGUI : MonoBehaviour {
             if (!PCam.P2KO && bP2AddTimeScore) {
                 if (P2C.bonusScore > 0) {
 					if (GlobalGameVariables.b2PlayerGame)
-						GlobalGameVariables.twoPlayerP2GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += (P2C.bonusScore * 100);
+						GlobalGameVariables.twoPlayerP2GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += (P2C.bonusScore * bonusPoints);
 					else
-						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += (P2C.bonusScore * 100);
-					GlobalGameVariables.nP2Score += (P2C.bonusScore * 100);
+						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += (P2C.bonusScore * bonusPoints);
+					GlobalGameVariables.nP2Score += (P2C.bonusScore * bonusPoints);
                     P2C.bonusScore = 0;
 				} else if (P2C.numOfBadges > 0) {
 					if (GlobalGameVariables.b2PlayerGame)
-						GlobalGameVariables.twoPlayerP2GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 5;
+						GlobalGameVariables.twoPlayerP2GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += badgePoints;
 					else
-						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 5;
-					GlobalGameVariables.nP2Score += 5;
+						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += badgePoints;
+					GlobalGameVariables.nP2Score += badgePoints;
                     P2C.numOfBadges--;
                     if (P2C.numOfBadges == 0) {
 						GameObject instance = Instantiate(particleStars.gameObject, trP2Badges.position, particleStars.transform.rotation) as GameObject;
@@ -741,10 +741,10 @@ public class InGameGUI : MonoBehaviour {
                     }
                 } else if (P2C.numOfShields > 0) {
 					if (GlobalGameVariables.b2PlayerGame)
-						GlobalGameVariables.twoPlayerP2GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 60;
+						GlobalGameVariables.twoPlayerP2GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += shieldPoints;
 					else
-						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 60;
-					GlobalGameVariables.nP2Score += 60;
+						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += shieldPoints;
+					GlobalGameVariables.nP2Score += shieldPoints;
                     P2C.numOfShields--;
                     if (P2C.numOfShields == 0) {
 						GameObject instance = Instantiate(particleStars.gameObject, trP2Shield.position, particleStars.transform.rotation) as GameObject;
@@ -752,10 +752,10 @@ public class InGameGUI : MonoBehaviour {
                     }
                 } else if (P2C.numOfBoomerangs > 0) {
 					if (GlobalGameVariables.b2PlayerGame)
-						GlobalGameVariables.twoPlayerP2GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 80;
+						GlobalGameVariables.twoPlayerP2GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += boomerangPoints;
 					else
-						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 80;
-					GlobalGameVariables.nP2Score += 80;
+						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += boomerangPoints;
+					GlobalGameVariables.nP2Score += boomerangPoints;
                     P2C.numOfBoomerangs--;
                     if (P2C.numOfBoomerangs == 0) {
 						GameObject instance = Instantiate(particleStars.gameObject, trP2Boomerang.position, particleStars.transform.rotation) as GameObject;
@@ -763,10 +763,10 @@ public class InGameGUI : MonoBehaviour {
                     }
                 } else if (P2C.numOfHammers > 0) {
 					if (GlobalGameVariables.b2PlayerGame)
-						GlobalGameVariables.twoPlayerP2GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 75;
+						GlobalGameVariables.twoPlayerP2GameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += hammerPoints;
 					else
-						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += 75;
-					GlobalGameVariables.nP2Score += 75;
+						GlobalGameVariables.onePlayerGameScores[GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName)] += hammerPoints;
+					GlobalGameVariables.nP2Score += hammerPoints;
                     P2C.numOfHammers--;
                     if (P2C.numOfHammers == 0) {
 						GameObject instance = Instantiate(particleStars.gameObject, trP2Hammer.position, particleStars.transform.rotation) as GameObject;

@@ -36,9 +36,8 @@ public class Tips : MonoBehaviour
 		trText = transform.Find("Text");
 		tmText = trText.GetComponent<TextMesh>();
 		
-		// English is compared against 0 and is index 0; any language other than English or
-		// Brazilian Portuguese uses Spanish, index 2.
-		if (GlobalGameVariables.selectedLanguage == 0)
+		// Any language other than English or Brazilian Portuguese uses Spanish, index 2.
+		if (GlobalGameVariables.selectedLanguage == GlobalGameVariables.Language.English)
 		{
 			langIndex = 0;
 		} else if (GlobalGameVariables.selectedLanguage == GlobalGameVariables.Language.BrazilianPortuguese)
