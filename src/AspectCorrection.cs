@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class AspectCorrection : MonoBehaviour {
 	
-	public AspectCorrection () {
-	}
-	
 	Transform 		tr;
 
 	/// <summary>

@@ -71,9 +71,8 @@ public class InGameGUI : MonoBehaviour {
 	        initMainMenuTextures();
 	        initLevelTextures();
 		}
-        // Resets the level clock; LevelTimelimit is called here without using the result.
+        // Resets the level clock.
         GlobalGameVariables.timeFromLastLevelLoad = Time.time;
-        LevelTimelimit();
 		GlobalGameVariables.UpdateTotalScores();
 		P1AddScore = P2AddScore = 0;
 		canResetP1CurrLvlScore = canResetP2CurrLvlScore = true;

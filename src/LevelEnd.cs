@@ -75,7 +75,6 @@ public class LevelEnd : MonoBehaviour {
 		}
 		else if(!postGameStarted) {
 			postGameStarted = true;
-			GlobalGameVariables.levelStringToInt(Application.loadedLevelName);
 			// Level buttons count from 1, so the level after index i is number i + 2.
 			int nextLevelNum = Mathf.Clamp(GlobalGameVariables.levelStringToLevelIndex(Application.loadedLevelName) + 2, 1, System.Enum.GetNames(typeof(LevelList)).Length);
 			if(GlobalGameVariables.highestLevelReachedIndex < nextLevelNum) {

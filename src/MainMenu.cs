@@ -202,9 +202,6 @@ public class MainMenu : MonoBehaviour {
 	}
 	
 	void togglingCredits(){
-					
-		float credPosX = _creditsRect.x;//without the value save, it returns 0
-		
 		if(_toggleCredits){
 				
 			_trCredits.gameObject.SetActive(true);
@@ -219,8 +216,6 @@ public class MainMenu : MonoBehaviour {
 				_trCredits.gameObject.SetActive(false);	
 			}
 		}
-		
-		_creditsRect.x = credPosX;
 	}
 	
 	void togglingLevels(){

@@ -26,8 +26,8 @@ public class ScaleFromTex : MonoBehaviour
 
         // Width-to-height ratio of the diffuse texture, so a 512x128 texture gives 4; the x scale
         // uses it to keep the texture's aspect ratio.
-        _scaleFactor = (float)base.renderer.material.GetTexture("_Diffuse").width/
-                      base.renderer.material.GetTexture("_Diffuse").height; 
+        _scaleFactor = (float)renderer.material.GetTexture("_Diffuse").width/
+                      renderer.material.GetTexture("_Diffuse").height; 
 
         switch (thisElement)
         {
