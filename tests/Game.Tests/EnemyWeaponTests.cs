@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Weapons (J19), pickups (J20), enemies (J21, J22) and hazards (J23) in a level with its two players.</summary>
+/// <summary>Weapons, pickups, enemies and hazards in a level with its two players.</summary>
 public class EnemyWeaponTests
 {
 	const PlayerController.PlayerState KO = PlayerController.PlayerState.KO;
@@ -50,7 +50,7 @@ public class EnemyWeaponTests
 		return Find("Main Camera/GUI Camera/InGameGUI/Player" + player + "/" + sprite).animation.IsPlaying("Scale Up Then Down");
 	}
 
-	// ---- J21 ground enemies
+	// ---- ground enemies
 
 	[Fact]
 	public void EnemyTouchingAPlayerKnocksItOut()
@@ -107,7 +107,7 @@ public class EnemyWeaponTests
 		Assert.Empty(Engine.errors);
 	}
 
-	// ---- J19 weapons
+	// ---- weapons
 
 	[Fact]
 	public void BoomerangKnocksOutAnEnemyAndComesBack()
@@ -178,7 +178,7 @@ public class EnemyWeaponTests
 		Assert.Empty(Engine.errors);
 	}
 
-	// ---- J20 pickups
+	// ---- pickups
 
 	[Fact]
 	public void PickupAddsItsItemAndClearsTheExclusiveOnes()
@@ -245,7 +245,7 @@ public class EnemyWeaponTests
 		Assert.Empty(Engine.errors);
 	}
 
-	// ---- J22 fliers, mini boss, turret
+	// ---- fliers, mini boss, turret
 
 	[Fact]
 	public void FlierNodeDropsAWalkerAndTurnsIt()
@@ -314,7 +314,7 @@ public class EnemyWeaponTests
 		Assert.Empty(Engine.errors);
 	}
 
-	// ---- J23 enemy weapons and hazards
+	// ---- enemy weapons and hazards
 
 	[Fact]
 	public void MissileTakesAShieldBeforeItKnocksOut()

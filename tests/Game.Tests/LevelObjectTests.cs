@@ -5,7 +5,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Level objects (J24) and scenery (J25), each built as a scene holds it and run through the frame loop.</summary>
+/// <summary>Level objects and scenery, each built as a scene holds it and run through the frame loop.</summary>
 public class LevelObjectTests
 {
 	/// <summary>A fresh game that loads the named level from build, so every Awake waits for the whole scene.</summary>
@@ -46,7 +46,7 @@ public class LevelObjectTests
 
 	static List<GameObject> Children(GameObject g) { return g.transform.Cast<Transform>().Select(t => t.gameObject).ToList(); }
 
-	// ---- J24 level objects
+	// ---- level objects
 
 	static GameObject Opened(DoorSwitch s) { return s.transform.Find("NodeParticle/Particles Door Switch Opened").gameObject; }
 
@@ -410,7 +410,7 @@ public class LevelObjectTests
 		Assert.Empty(Engine.errors);
 	}
 
-	// ---- J25 scenery
+	// ---- scenery
 
 	[Fact]
 	public void ParallaxLayersFollowTheCamera()

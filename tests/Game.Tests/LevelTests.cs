@@ -54,7 +54,7 @@ static class Lv
 	}
 }
 
-/// <summary>The HUD, pause, game over and level complete of the level scene (J15-J18).</summary>
+/// <summary>The HUD, pause, game over and level complete of the level scene.</summary>
 public class LevelTests
 {
 	[Theory]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The players of a level, driven by their keys (J14).</summary>
+/// <summary>The players of a level, driven by their keys.</summary>
 public class PlayerTests
 {
 	[Fact]
